@@ -103,7 +103,7 @@ namespace DrariNor
                 string file = e.Argument as string;
                 string destination = Compress(file, Helper.TypeStr(_type));
 
-                FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://ftp.vendor.example/" + Path.GetFileName(destination));
+                FtpWebRequest request = (FtpWebRequest)WebRequest.Create(Properties.Settings.Default.UploadAddress + Path.GetFileName(destination));
                 request.Method = WebRequestMethods.Ftp.UploadFile;
                 request.Credentials = new NetworkCredential("bugs@vendor.example", "<FTP_PASSWORD>");
 

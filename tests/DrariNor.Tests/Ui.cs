@@ -142,6 +142,11 @@ namespace DrariNor.Tests
                     Seen.Add(Ui.Get<Label>(form, "lbWarning").Text);
                     form.Close();
                 }
+                else if (form is UploadError)
+                {
+                    Seen.Add("upload prompt");
+                    form.Close();
+                }
                 else if (form is YesNo)
                 {
                     Seen.Add(Ui.Get<Label>(form, "lbQuestion").Text);

@@ -1,0 +1,157 @@
+using System;
+using System.Data;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Manina.Windows.Forms;
+using Xunit;
+
+namespace DrariNor.Tests
+{
+    public class ImageJobTests : IDisposable
+    {
+        private readonly string _folder = Ui.NewFolder();
+        private readonly Main _main;
+        private readonly Dialogs _dialogs = new Dialogs();
+
+        public ImageJobTests()
+        {
+            Properties.Settings.Default.Reset();
+            Ui.Picture(_folder, "one.jpg", ImageFormat.Jpeg);
+            Ui.Picture(_folder, "two.png", ImageFormat.Png);
+            Ui.Picture(_folder, "three.bmp", ImageFormat.Bmp);
+            Directory.CreateDirectory(Path.Combine(_folder, "sub"));
+            _main = Ui.StartMain();
+            Ui.Click(_main, "bnImage");
+        }
+
+        public void Dispose()
+        {
+            _dialogs.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != _main).ToList()) Ui.Close(form);
+            Ui.Close(_main);
+        }
+
+        private ImageListView Source { get { return Ui.Get<ImageListView>(_main, "imageList"); } }
+        private ImageListView Queue { get { return Ui.Get<ImageListView>(_main, "targetList"); } }
+
+        private void Browse(string folder)
+        {
+            Ui.Get<TextBox>(_main, "tImageFolder").Text = folder;
+        }
+
+        [Fact]
+        public void SourceListShowsTheFoldersPicturesByFilterAndGoesUp()
+        {
+            Browse(_folder);
+            Assert.Equal(new[] { "one.jpg", "three.bmp", "two.png" }, Ui.Names(Source.Items).OrderBy(n => n).ToArray());
+
+            Ui.Get<ComboBox>(_main, "cFilterImage").SelectedValue = 5;
+            Assert.Equal(new[] { "two.png" }, Ui.Names(Source.Items));
+
+            Browse(Path.Combine(_folder, "sub"));
+            Assert.Empty(Source.Items);
+            Ui.Click(_main, "bnImageUp");
+            Assert.Equal(_folder, Ui.Get<TextBox>(_main, "tImageFolder").Text);
+            Assert.Equal(new[] { "two.png" }, Ui.Names(Source.Items));
+        }
+
+        [Fact]
+        public void QueueTakesReadablePicturesAndDropsLandByKind()
+        {
+            File.WriteAllText(Path.Combine(_folder, "broken.gif"), "not a picture");
+            Browse(_folder);
+            Ui.Click(_main, "bnAddAllImages");
+            Assert.Equal(new[] { "one.jpg", "three.bmp", "two.png" }, Ui.Names(Queue.Items).OrderBy(n => n).ToArray());
+            Assert.Equal(4, Source.Items.Count);
+
+            Queue.Items.Clear();
+            Source.Items.Clear();
+            Source.Items.Add(Path.Combine(_folder, "two.png"));
+            SelectAll(Source);
+            Ui.Click(_main, "bnAddImage");
+            Assert.Equal(new[] { "two.png" }, Ui.Names(Queue.Items));
+
+            SelectAll(Queue);
+            Ui.Click(_main, "bnRemoveImage");
+            Assert.Empty(Queue.Items);
+
+            string song = Ui.Media(_folder, "song.mp3", video: false);
+            Drop(Queue, Path.Combine(_folder, "one.jpg"), song, Path.Combine(_folder, "broken.gif"));
+            Assert.Equal(new[] { "one.jpg" }, Ui.Names(Queue.Items));
+            Assert.Equal(new[] { "song.mp3" }, Ui.Names(_main.TargetAudioItems));
+
+            Ui.Click(_main, "bnClearImages");
+            Assert.Empty(Queue.Items);
+        }
+
+        [Fact]
+        public void SelectingAQueuedPictureShowsItEncoded()
+        {
+            Queue.Items.Add(Path.Combine(_folder, "two.png"));
+            Ui.Get<ComboBox>(_main, "cImageOutputFormat").SelectedIndex = 1;
+            var preview = Ui.Get<PictureBox>(_main, "picTarget");
+            Assert.Null(preview.Image);
+            SelectAll(Queue);
+            Assert.NotNull(preview.Image);
+            Assert.Equal(new System.Drawing.Size(64, 48), preview.Image.Size);
+        }
+
+        [Fact]
+        public void CompressWritesEachPictureAndShowsTheReport()
+        {
+            string output = Ui.NewFolder();
+            Ui.Click(_main, "bnCompress");
+            Assert.Equal(new[] { "Source list is empty!" }, _dialogs.Seen);
+
+            Queue.Items.Add(Path.Combine(_folder, "one.jpg"));
+            Queue.Items.Add(Path.Combine(_folder, "two.png"));
+            Ui.Get<CheckBox>(_main, "chTargetFolder").Checked = true;
+            Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = "";
+            Ui.Click(_main, "bnCompress");
+            Assert.Equal("Output folder is empty!", _dialogs.Seen.Last());
+
+            Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = output;
+            Ui.Get<ComboBox>(_main, "cImageOutputFormat").SelectedIndex = 4;
+            DataTable report = Compress();
+            Assert.Equal(new[] { "one.png", "two.png" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n).ToArray());
+            Assert.Equal(2, report.Rows.Count);
+            Assert.EndsWith("%", (string)report.Rows[0]["Ratio"]);
+
+            // An existing target is renamed by the Options' rule; "Original" keeps each format.
+            Ui.Get<ComboBox>(_main, "cImageOutputFormat").SelectedIndex = 0;
+            Compress();
+            Assert.Equal(new[] { "one.jpg", "one.png", "two.png", "two_drarinor_.png" },
+                Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n).ToArray());
+        }
+
+        private DataTable Compress()
+        {
+            Ui.Click(_main, "bnCompress");
+            var progress = Application.OpenForms.OfType<ImageProgress>().Last();
+            var table = (DataTable)Ui.Get<DataGridView>(progress, "dgv").DataSource;
+            Ui.Close(progress);
+            return table;
+        }
+
+        private static void SelectAll(ImageListView list)
+        {
+            list.Focus();
+            var select = typeof(ImageListView).GetMethod("Select", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
+                null, new[] { typeof(int), typeof(Keys) }, null);
+            for (int i = 0; i < list.Items.Count; i++) select.Invoke(list, new object[] { i, i == 0 ? Keys.None : Keys.Control });
+        }
+
+        /// <summary>
+        /// Files dropped on a list from outside.
+        /// </summary>
+        internal static void Drop(ImageListView list, params string[] files)
+        {
+            var data = new DataObject(DataFormats.FileDrop, files);
+            var drop = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+            typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(list, new object[] { drop });
+        }
+    }
+}
