@@ -6,8 +6,8 @@ cd "$(dirname "$0")"
 dotnet build DrariNor.slnx
 home=$(mktemp -d)
 status=0
-HOME="$home" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
-  mono bin/xunit.console.exe bin/DrariNor.Tests.dll -parallel none -xml "$home/results.xml" || status=$?
+HOME="$home" MONO_IOMAP=all timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" \
+  mono bin/xunit.console.exe bin/DrariNor.Tests.dll -parallel none -noshadow -xml "$home/results.xml" || status=$?
 if [ -f "$home/results.xml" ]; then
   passed=$(grep -o 'passed="[0-9]*"' "$home/results.xml" | head -1 | tr -dc 0-9)
   failed=$(grep -o 'failed="[0-9]*"' "$home/results.xml" | head -1 | tr -dc 0-9)

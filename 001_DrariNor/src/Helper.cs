@@ -177,13 +177,16 @@ namespace DrariNor
 
 
         /// <summary>
-        /// A DrariNor folder under My Documents, holding the session file and the logs.
+        /// A DrariNor folder under My Documents, holding the session file and the logs. It is made
+        /// when missing, so the first batch's log can be opened.
         /// </summary>
         public static string DocumentsFolder
         {
             get
             {
-                return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "DrariNor");
+                var folder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "DrariNor");
+                Directory.CreateDirectory(folder);
+                return folder;
             }
         }
 
