@@ -125,6 +125,8 @@ namespace DrariNor.Tests
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
         public readonly List<string> Seen = new List<string>();
         public DialogResult YesNoAnswer = DialogResult.Yes;
+        /// <summary>Fills in any other window; true when it did.</summary>
+        public Func<Form, bool> Other = form => false;
 
         public Dialogs()
         {
@@ -136,7 +138,7 @@ namespace DrariNor.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!form.Visible) continue;
+                if (!form.Visible || Other(form)) continue;
                 if (form is Warning)
                 {
                     Seen.Add(Ui.Get<Label>(form, "lbWarning").Text);

@@ -1,0 +1,111 @@
+using System;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+using Xunit;
+
+namespace DrariNor.Tests
+{
+    public class CompressAllTests : IDisposable
+    {
+        private readonly string _folder = Ui.NewFolder();
+        private readonly Main _main;
+        private readonly Dialogs _dialogs = new Dialogs();
+
+        public CompressAllTests()
+        {
+            Properties.Settings.Default.Reset();
+            _main = Ui.StartMain();
+        }
+
+        public void Dispose()
+        {
+            _dialogs.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != _main).ToList()) Ui.Close(form);
+            Ui.Close(_main);
+        }
+
+        private static string[] Files(string folder)
+        {
+            return Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CompressAllRunsImagesSongsAndClips(bool parallel)
+        {
+            Properties.Settings.Default.CompressParallel = parallel;
+            string images = Ui.NewFolder(), songs = Ui.NewFolder(), clips = Ui.NewFolder();
+            _main.TargetImageItems.Add(Ui.Picture(_folder, "p.jpg", ImageFormat.Jpeg));
+            _main.TargetAudioItems.Add(Ui.Media(_folder, "s.mp3", video: false));
+            _main.TargetVideoItems.Add(Ui.Media(_folder, "c.mp4"));
+            Ui.Get<CheckBox>(_main, "chTargetFolder").Checked = true;
+            Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = images;
+            Ui.Get<ComboBox>(_main, "cImageOutputFormat").SelectedIndex = 2;
+            Ui.Get<TextBox>(_main, "tOutAudio").Text = songs;
+            Ui.Get<ComboBox>(_main, "cAudioFormat").SelectedIndex = 3;
+            Ui.Get<TextBox>(_main, "tOutVideo").Text = clips;
+            Ui.Get<ComboBox>(_main, "cVideoC").SelectedIndex = 4;
+
+            Ui.Click(_main, "bnCompressAll");
+            var all = Application.OpenForms.OfType<CompressAll>().Single();
+            Ui.WaitFor(() => Ui.Get<bool>(all, "_allDone"), 120);
+
+            Assert.Equal(new[] { "p.bmp" }, Files(images));
+            Assert.Equal(new[] { "s.aac" }, Files(songs));
+            Assert.Equal(new[] { "c.avi" }, Files(clips));
+            Assert.Equal("Close", Ui.Get<KryptonButton>(all, "bnCancelAll").Text);
+        }
+
+        [Fact]
+        public void OptionsAreSavedAndUsedByTheNextCompress()
+        {
+            string output = Ui.NewFolder();
+            _main.TargetImageItems.Add(Ui.Picture(_folder, "p.png", ImageFormat.Png));
+            Ui.Get<CheckBox>(_main, "chTargetFolder").Checked = true;
+            Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = output;
+
+            SetOptions(options =>
+            {
+                Ui.Get<TextBox>(options, "txAppend").Text = "_v2_";
+                Ui.Get<RadioButton>(options, "rbAll").Checked = true;
+                Ui.Get<KryptonCheckBox>(options, "chUpload").Checked = false;
+            });
+            Properties.Settings.Default.Reload();
+            Assert.True(Properties.Settings.Default.CompressParallel);
+            Assert.False(Properties.Settings.Default.ShowUpload);
+            CompressImages();
+            CompressImages();
+            Assert.Equal(new[] { "p.png", "p_v2_.png" }, Files(output));
+
+            SetOptions(options => Ui.Get<RadioButton>(options, "rbAsk").Checked = true);
+            _dialogs.YesNoAnswer = DialogResult.No;
+            CompressImages();
+            Assert.Contains(Path.Combine(output, "p.png") + " exists", _dialogs.Seen);
+            Assert.Equal(new[] { "p.png", "p_v2_.png" }, Files(output));
+        }
+
+        private void SetOptions(Action<Options> choose)
+        {
+            _dialogs.Other = form =>
+            {
+                var options = form as Options;
+                if (options == null) return false;
+                choose(options);
+                Ui.Click(options, "bnOk");
+                return true;
+            };
+            Ui.Click(_main, "bnOptions");
+            _dialogs.Other = form => false;
+        }
+
+        private void CompressImages()
+        {
+            Ui.Click(_main, "bnCompress");
+            Ui.Close(Application.OpenForms.OfType<ImageProgress>().Single());
+        }
+    }
+}
