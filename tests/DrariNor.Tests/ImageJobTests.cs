@@ -117,7 +117,9 @@ namespace DrariNor.Tests
             DataTable report = Compress();
             Assert.Equal(new[] { "one.png", "two.png" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n).ToArray());
             Assert.Equal(2, report.Rows.Count);
-            Assert.EndsWith("%", (string)report.Rows[0]["Ratio"]);
+            double ratio = (double)new FileInfo(Path.Combine(output, "two.png")).Length / new FileInfo(Path.Combine(_folder, "two.png")).Length;
+            Assert.Equal("two.png", report.Rows[1]["File Name"]);
+            Assert.Equal(Math.Round(ratio, 2) * 100 + "%", report.Rows[1]["Ratio"]);
 
             // An existing target is renamed by the Options' rule; "Original" keeps each format.
             Ui.Get<ComboBox>(_main, "cImageOutputFormat").SelectedIndex = 0;
