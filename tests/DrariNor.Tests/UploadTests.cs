@@ -58,7 +58,8 @@ namespace DrariNor.Tests
                     var prompt = form as UploadError;
                     if (prompt == null || Ui.Get<ProgressBar>(prompt, "pbUpload").Visible) return false;
                     Ui.Get<KryptonCheckBox>(prompt, "chDontShow").Checked = true;
-                    Ui.Click(prompt, "Upload");
+                    // Clicked after this answer returns, so the next answers can come.
+                    prompt.BeginInvoke(new Action(() => Ui.Click(prompt, "Upload")));
                     return true;
                 };
                 Ui.Click(main, "bnCompressAudio");
