@@ -52,8 +52,12 @@ namespace DrariNor.Tests
             }
         }
 
-        public static Main StartMain()
+        /// <summary>
+        /// The main window, with the lists of the saved session (none unless keepSession).
+        /// </summary>
+        public static Main StartMain(bool keepSession = false)
         {
+            if (!keepSession) File.Delete(Helper.SaveFile);
             var main = new Main(false);
             Application.DoEvents();
             return main;
