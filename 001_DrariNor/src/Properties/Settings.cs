@@ -14,6 +14,17 @@ namespace DrariNor.Properties
             get { return DefaultInstance; }
         }
 
+        /// <summary>
+        /// Every setting is set to its value before saving: Mono writes one that was never set as
+        /// empty.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool AudioKeepSource { get { return (bool)this["AudioKeepSource"]; } set { this["AudioKeepSource"] = value; } }
 
