@@ -23,8 +23,7 @@ namespace DrariNor.Tests
         public void Dispose()
         {
             _dialogs.Dispose();
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != _main).ToList()) Ui.Close(form);
-            Ui.Close(_main);
+            Ui.CloseAll(_main);
         }
 
         private static string[] Files(string folder)

@@ -29,8 +29,7 @@ namespace DrariNor.Tests
         public void Dispose()
         {
             _dialogs.Dispose();
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != _main).ToList()) Ui.Close(form);
-            Ui.Close(_main);
+            Ui.CloseAll(_main);
         }
 
         private ImageListView Source { get { return Ui.Get<ImageListView>(_main, "imageList"); } }
@@ -111,6 +110,7 @@ namespace DrariNor.Tests
             Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = "";
             Ui.Click(_main, "bnCompress");
             Assert.Equal("Output folder is empty!", _dialogs.Seen.Last());
+            Assert.Empty(Directory.GetFiles(output));
 
             Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = output;
             Ui.Get<ComboBox>(_main, "cImageOutputFormat").SelectedIndex = 4;

@@ -63,6 +63,15 @@ namespace DrariNor.Tests
             return main;
         }
 
+        /// <summary>
+        /// Closes the windows a job left open, then the main window.
+        /// </summary>
+        public static void CloseAll(Main main)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) Close(form);
+            Close(main);
+        }
+
         public static void Close(Form form)
         {
             form.Close();

@@ -66,8 +66,7 @@ namespace DrariNor.Tests
             }
             finally
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) Ui.Close(form);
-                Ui.Close(main);
+                Ui.CloseAll(main);
             }
 
             Assert.Contains("Upload successful, thank you.", _dialogs.Seen);

@@ -23,6 +23,8 @@ namespace SplashScreenThreaded
         {
             InitializeComponent();
             lbTitle.Text = DrariNor.Helper.TitleVersion;
+            // The last status given before the window existed.
+            HandleCreated += (sender, e) => lbStatus.Text = _status;
         }
 
         /// <summary>
@@ -34,7 +36,6 @@ namespace SplashScreenThreaded
             lock (Sync)
             {
                 if (_closeRequested) return;
-                splash.lbStatus.Text = _status;
                 _instance = splash;
             }
             Application.Run(splash);
