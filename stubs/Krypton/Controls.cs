@@ -42,10 +42,6 @@ namespace ComponentFactory.Krypton.Toolkit
                     button.Image = state.Back.Image;
                     button.ImageAlign = state.Back.ImageStyle == PaletteImageStyle.TopRight ? ContentAlignment.TopRight : ContentAlignment.MiddleLeft;
                     break;
-                case PaletteImageStyle.Stretch:
-                    button.BackgroundImageLayout = ImageLayout.Stretch;
-                    break;
-                case PaletteImageStyle.Tile:
                 case PaletteImageStyle.TileFlipXY:
                     button.BackgroundImageLayout = ImageLayout.Tile;
                     break;
@@ -153,11 +149,6 @@ namespace ComponentFactory.Krypton.Toolkit
                 Items.Add(button);
                 button.CheckedChanged += (sender, e) => _set.ButtonCheckedChanged(button);
             }
-
-            public int Count
-            {
-                get { return Items.Count; }
-            }
         }
     }
 
@@ -175,7 +166,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteLabel StateCommon { get; private set; }
         public PaletteLabel StateNormal { get; private set; }
         public PaletteMode PaletteMode { get; set; }
-        public LabelStyle LabelStyle { get; set; }
 
         private void ApplyColors()
         {
@@ -199,6 +189,5 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public ContentValues Values { get; private set; }
         public LabelStyle LabelStyle { get; set; }
-        public PaletteMode PaletteMode { get; set; }
     }
 }

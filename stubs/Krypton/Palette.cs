@@ -8,13 +8,13 @@ namespace ComponentFactory.Krypton.Toolkit
 {
     public enum InheritBool { Inherit, True, False }
 
-    public enum LabelStyle { NormalControl, TitleControl, BoldControl }
+    public enum LabelStyle { NormalControl }
 
-    public enum PaletteImageStyle { Inherit, TopLeft, TopRight, CenterLeft, CenterMiddle, Stretch, Tile, TileFlipXY }
+    public enum PaletteImageStyle { Inherit, TopRight, CenterLeft, TileFlipXY }
 
-    public enum PaletteMode { Global, ProfessionalSystem, SparkleBlue, SparkleOrange }
+    public enum PaletteMode { Global, SparkleBlue, SparkleOrange }
 
-    public enum PaletteModeManager { ProfessionalSystem, SparkleBlue, SparkleOrange }
+    public enum PaletteModeManager { SparkleBlue }
 
     /// <summary>
     /// A group of values whose change the owning control is told of, so it shows them.

@@ -68,7 +68,6 @@ namespace VideoEncoder
                 output = process.StandardError.ReadToEnd();
                 process.WaitForExit();
             }
-            file.RawInfo = output;
             ParseInfo(file, output);
         }
 
@@ -195,7 +194,7 @@ namespace VideoEncoder
             process.Dispose();
             var finished = new EncodeFinishedEventArgs
             {
-                EncodedVideoInfo = new EncodedVideo { Success = success, EncodedVideoPath = outputFile, ExitCode = exitCode }
+                EncodedVideoInfo = new EncodedVideo { Success = success, EncodedVideoPath = outputFile }
             };
             Raise(control, () => OnEncodeFinished?.Invoke(this, finished));
         }

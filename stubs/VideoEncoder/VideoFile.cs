@@ -19,7 +19,6 @@ namespace VideoEncoder
         /// </summary>
         public bool infoGathered;
 
-        public string RawInfo { get; internal set; }
         public TimeSpan Duration { get; internal set; }
         /// <summary>Overall bit rate, kb/s.</summary>
         public double BitRate { get; internal set; }
@@ -45,7 +44,6 @@ namespace VideoEncoder
     {
         public bool Success { get; internal set; }
         public string EncodedVideoPath { get; internal set; }
-        public int ExitCode { get; internal set; }
     }
 
     public class EncodeProgressEventArgs : EventArgs

@@ -55,11 +55,6 @@ namespace System.Management
             _objects = objects.ToList();
         }
 
-        public int Count
-        {
-            get { return _objects.Count; }
-        }
-
         public IEnumerator GetEnumerator()
         {
             return _objects.GetEnumerator();
@@ -118,7 +113,6 @@ namespace System.Management
                            && nic.NetworkInterfaceType != NetworkInterfaceType.Loopback && mac.Length == 6;
             return new ManagementObject(new Dictionary<string, object>
             {
-                { "Description", nic.Description },
                 { "IPEnabled", enabled },
                 { "MacAddress", mac.Length == 0 ? null : string.Join(":", mac.Select(b => b.ToString("X2"))) },
             });
