@@ -77,12 +77,20 @@ namespace VideoEncoder
             return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : 0;
         }
 
-        internal static void ParseInfo(VideoFile file, string output)
+        /// <summary>
+        /// The time of a match whose groups 1 to 3 are hours, minutes and seconds.
+        /// </summary>
+        private static TimeSpan Clock(Match time)
+        {
+            return TimeSpan.FromSeconds(Number(time.Groups[1].Value) * 3600 + Number(time.Groups[2].Value) * 60 + Number(time.Groups[3].Value));
+        }
+
+        private static void ParseInfo(VideoFile file, string output)
         {
             if (!output.Contains("Input #0")) return;
             Match duration = Regex.Match(output, @"Duration: (\d+):(\d+):(\d+(?:\.\d+)?)");
             if (duration.Success)
-                file.Duration = TimeSpan.FromSeconds(Number(duration.Groups[1].Value) * 3600 + Number(duration.Groups[2].Value) * 60 + Number(duration.Groups[3].Value));
+                file.Duration = Clock(duration);
             Match bitrate = Regex.Match(output, @"Duration: .*?bitrate: (\d+) kb/s");
             if (bitrate.Success) file.BitRate = Number(bitrate.Groups[1].Value);
 
@@ -178,7 +186,7 @@ namespace VideoEncoder
                     if (f.Success) frame = long.Parse(f.Groups[1].Value);
                     Match t = Regex.Match(text, @"time=\s*(\d+):(\d+):(\d+(?:\.\d+)?)");
                     if (t.Success)
-                        time = TimeSpan.FromSeconds(Number(t.Groups[1].Value) * 3600 + Number(t.Groups[2].Value) * 60 + Number(t.Groups[3].Value));
+                        time = Clock(t);
                     var progress = new EncodeProgressEventArgs { RawOutputLine = text, CurrentFrame = frame, CurrentTime = time };
                     Raise(control, () => OnEncodeProgress?.Invoke(this, progress));
                 }
