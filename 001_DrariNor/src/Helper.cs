@@ -963,12 +963,13 @@ namespace DrariNor
                 }
                 else
                 {
-                    // Level 4 and above keep the source rate, channels and bitrate; the bitrate is
-                    // formatted as a double, so 128 prints as "128k".
+                    // Level 4 and above keep the source rate, channels and bitrate, except WMA, which
+                    // is written at 16000 Hz, two channels and the source bitrate but at least 24k;
+                    // the bitrate is formatted as a double, so 128 prints as "128k".
                     if (extension == "wma")
                     {
                         if (origBitrate < 24) origBitrate = 24;
-                        profile.Append(string.Format("-ar 1600 -ac 2 -ab {0}k ", origBitrate));
+                        profile.Append(string.Format("-ar 16000 -ac 2 -ab {0}k ", origBitrate));
                     }
                     else
                         profile.Append(string.Format("-ar {0} -ac {1} -ab {2}k ", origSampling, origChannels,

@@ -24,6 +24,7 @@ namespace DrariNor.Tests
         [InlineData("wma", 0, "-ar 8000 -ac 1 -ab 24k ")]
         [InlineData("wma", 1, "-ar 16000 -ac 1 -ab 56k ")]
         [InlineData("wma", 3, "-ar 16000 -ac 2 -ab 120k ")]
+        [InlineData("wma", 4, "-ar 16000 -ac 2 -ab 128k ")]
         [InlineData("amr", 2, "-ar 8000 -ac 1 ")]
         [InlineData("ogg", 1, "")]
         public void AudioProfilePerLevelAndFormat(string extension, int quality, string middle)
