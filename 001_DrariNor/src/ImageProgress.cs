@@ -102,8 +102,9 @@ namespace DrariNor
                 for (int i = 0; i < _forConversion.Count; i++)
                 {
                     ImageListViewItem item = _forConversion[i];
-                    // Missing source files are skipped without reporting progress.
-                    if (!File.Exists(item.FileName)) continue;
+                    // Missing source files are reported with no output, so each result keeps its
+                    // queue index.
+                    if (!File.Exists(item.FileName)) { bgConvert.ReportProgress(i, new Reporting { ItemOld = item }); continue; }
 
                     FreeImageBitmap fi = FreeImageBitmap.FromFile(item.FileName);
                     bool overwrite;
@@ -129,7 +130,7 @@ namespace DrariNor
                         // volatile field every 50 ms until the answer arrives.
                         BeginInvoke(new AskOverwrite(AskOverwriteFile), outfile);
                         while (_askResult == DialogResult.None) System.Threading.Thread.Sleep(50);
-                        if (_askResult == DialogResult.No) continue;
+                        if (_askResult == DialogResult.No) { bgConvert.ReportProgress(i, new Reporting { ItemOld = item }); continue; }
                     }
 
                     var inf = new FileInfo(item.FileName);

@@ -128,6 +128,34 @@ namespace DrariNor.Tests
                 Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n).ToArray());
         }
 
+        [Fact]
+        public void ReportKeepsARowForEachQueuedPictureWhenSomeAreSkipped()
+        {
+            string output = Ui.NewFolder();
+            File.Copy(Path.Combine(_folder, "one.jpg"), Path.Combine(output, "one.jpg"));
+            File.Copy(Path.Combine(_folder, "two.png"), Path.Combine(output, "two.png"));
+            Properties.Settings.Default.TargetOverWrite = false;
+            Properties.Settings.Default.TargetAppend = false;
+            Properties.Settings.Default.TargetAsk = true;
+            _dialogs.Other = form =>
+            {
+                var ask = form as YesNo;
+                if (ask == null || !Ui.Get<Label>(ask, "lbQuestion").Text.Contains("one.jpg")) return false;
+                ask.DialogResult = DialogResult.No;
+                return true;
+            };
+            foreach (string name in new[] { "one.jpg", "three.bmp", "two.png" }) Queue.Items.Add(Path.Combine(_folder, name));
+            File.Delete(Path.Combine(_folder, "three.bmp"));
+            Ui.Get<CheckBox>(_main, "chTargetFolder").Checked = true;
+            Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = output;
+
+            DataTable report = Compress();
+            Assert.Equal(new[] { "one.jpg", "three.bmp", "two.png" }, report.Rows.Cast<DataRow>().Select(r => r["File Name"]).ToArray());
+            Assert.Equal("Output file does not exist.", report.Rows[0]["Target Size"]);
+            Assert.Equal("Output file does not exist.", report.Rows[1]["Target Size"]);
+            Assert.Equal(Helper.FormatSize(new FileInfo(Path.Combine(output, "two.png")).Length), report.Rows[2]["Target Size"]);
+        }
+
         private DataTable Compress()
         {
             Ui.Click(_main, "bnCompress");
