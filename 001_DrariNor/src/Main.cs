@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using FreeImageAPI;
 using VideoEncoder;
@@ -1605,7 +1606,7 @@ namespace DrariNor
             var items = Helper.LoadSrcImages();
             foreach (var file in items)
             {
-                if (File.Exists(file)) imageList.Items.Add(file);
+                if (File.Exists(file) && !imageList.Items.Any(i => i.FileName == file)) imageList.Items.Add(file);
             }
             items = Helper.LoadTargetImages();
             foreach (var file in items)
@@ -1616,7 +1617,7 @@ namespace DrariNor
             var auds = Helper.LoadSrcAudio();
             foreach (var file in auds)
             {
-                if (File.Exists(file)) sourceAudio.Items.Add(file);
+                if (File.Exists(file) && !sourceAudio.Items.Any(i => i.FileName == file)) sourceAudio.Items.Add(file);
             }
             auds = Helper.LoadTargetAudio();
             foreach (var file in auds)
@@ -1627,7 +1628,7 @@ namespace DrariNor
             var vids = Helper.LoadSrcVideo();
             foreach (var file in vids)
             {
-                if (File.Exists(file)) sourceVideo.Items.Add(file);
+                if (File.Exists(file) && !sourceVideo.Items.Any(i => i.FileName == file)) sourceVideo.Items.Add(file);
             }
             vids = Helper.LoadTargetVideo();
             foreach (var file in vids)

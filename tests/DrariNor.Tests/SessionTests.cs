@@ -1,3 +1,4 @@
+using System;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Reflection;
@@ -9,45 +10,57 @@ namespace DrariNor.Tests
     public class SessionTests
     {
         [Fact]
-        public void ListsAndSettingsAtCloseAreRestoredAtTheNextStart()
+        public void ListsAndSettingsAtCloseAreRestoredAtTheNextStarts()
         {
             string folder = Ui.NewFolder();
             string picture = Ui.Picture(folder, "a.png", ImageFormat.Png);
-            string song = Ui.Media(folder, "s.mp3", video: false);
+            Ui.Media(folder, "s.mp3", video: false);
             string clip = Ui.Media(folder, "c.mp4");
             System.IO.File.Delete(Helper.SaveFile);
 
-            // The program as it starts: once its window is up, fill three lists and close it.
-            using (var user = new Timer { Interval = 200 })
+            // The program as it starts: once its window is up, browse to the folder on each tab,
+            // queue two files and close it; then start and close it again.
+            RunProgram(main =>
             {
-                user.Tick += (sender, e) =>
-                {
-                    Main main = Application.OpenForms.OfType<Main>().FirstOrDefault(f => f.Visible);
-                    if (main == null) return;
-                    user.Stop();
-                    main.TargetImageItems.Add(picture);
-                    main.SourceAudioItems.Add(song);
-                    main.TargetVideoItems.Add(clip);
-                    Ui.Get<XComponent.SliderBar.MACTrackBar>(main, "videoQ").Value = 1;
-                    main.Close();
-                };
-                user.Start();
-                typeof(Main).Assembly.GetType("DrariNor.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-            }
+                Helper.LastImageFolder = Helper.LastAudioFolder = Helper.LastVideoFolder = folder;
+                foreach (string box in new[] { "tImageFolder", "tAudioFolder", "tVideoFolder" }) Ui.Get<TextBox>(main, box).Text = folder;
+                main.TargetImageItems.Add(picture);
+                main.TargetVideoItems.Add(clip);
+                Ui.Get<XComponent.SliderBar.MACTrackBar>(main, "videoQ").Value = 1;
+            });
+            RunProgram(main => { });
 
-            Main second = Ui.StartMain(keepSession: true);
+            Main third = Ui.StartMain(keepSession: true);
             try
             {
-                Assert.Equal(new[] { "a.png" }, Ui.Names(second.TargetImageItems));
-                Assert.Equal(new[] { "s.mp3" }, Ui.Names(second.SourceAudioItems));
-                Assert.Equal(new[] { "c.mp4" }, Ui.Names(second.TargetVideoItems));
-                Assert.Empty(second.SourceImageItems);
-                Assert.Empty(second.TargetAudioItems);
-                Assert.Equal(1, Ui.Get<XComponent.SliderBar.MACTrackBar>(second, "videoQ").Value);
+                Assert.Equal(new[] { "a.png" }, Ui.Names(third.SourceImageItems));
+                Assert.Equal(new[] { "s.mp3" }, Ui.Names(third.SourceAudioItems));
+                Assert.Equal(new[] { "c.mp4" }, Ui.Names(third.SourceVideoItems));
+                Assert.Equal(new[] { "a.png" }, Ui.Names(third.TargetImageItems));
+                Assert.Equal(new[] { "c.mp4" }, Ui.Names(third.TargetVideoItems));
+                Assert.Empty(third.TargetAudioItems);
+                Assert.Equal(1, Ui.Get<XComponent.SliderBar.MACTrackBar>(third, "videoQ").Value);
             }
             finally
             {
-                Ui.Close(second);
+                Ui.Close(third);
+            }
+        }
+
+        private static void RunProgram(Action<Main> user)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Main main = Application.OpenForms.OfType<Main>().FirstOrDefault(f => f.Visible);
+                    if (main == null) return;
+                    timer.Stop();
+                    user(main);
+                    main.Close();
+                };
+                timer.Start();
+                typeof(Main).Assembly.GetType("DrariNor.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             }
         }
     }
