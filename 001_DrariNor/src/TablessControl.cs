@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 
 using System.Windows.Forms;
 
@@ -9,6 +10,15 @@ namespace DrariNor
   /// </summary>
   class TablessControl : TabControl
   {
+    /// <summary>
+    /// The pages fill the control. Mono lays pages out by this rectangle and never sends the
+    /// message answered below; on Windows that message already gives this rectangle.
+    /// </summary>
+    public override Rectangle DisplayRectangle
+    {
+      get { return ClientRectangle; }
+    }
+
     protected override void WndProc(ref Message m)
     {
       // Hide the tab headers

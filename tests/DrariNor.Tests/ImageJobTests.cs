@@ -156,6 +156,17 @@ namespace DrariNor.Tests
             Assert.Equal(Helper.FormatSize(new FileInfo(Path.Combine(output, "two.png")).Length), report.Rows[2]["Target Size"]);
         }
 
+        [Fact]
+        public void ProgressPagesFillTheirTablessControlWithNoHeaderBand()
+        {
+            Queue.Items.Add(Path.Combine(_folder, "one.jpg"));
+            Ui.Get<CheckBox>(_main, "chTargetFolder").Checked = true;
+            Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = Ui.NewFolder();
+            Ui.Click(_main, "bnCompress");
+            var tab = Ui.Get<TabControl>(Application.OpenForms.OfType<ImageProgress>().Last(), "tab");
+            foreach (TabPage page in tab.TabPages) Assert.Equal(tab.ClientRectangle, page.Bounds);
+        }
+
         private DataTable Compress()
         {
             Ui.Click(_main, "bnCompress");
