@@ -680,7 +680,11 @@ namespace DrariNor
                         _askResultImage = DialogResult.None;
                         BeginInvoke(new AskOverwriteImage(ReallyAskOverwriteImage), targetFile);
                         while (_askResultImage == DialogResult.None) Thread.Sleep(50);
-                        if (_askResultImage == DialogResult.No) continue;
+                        if (_askResultImage == DialogResult.No)
+                        {
+                            bgConvertImage.ReportProgress(index, new Reporting { ItemOld = fileInfo });
+                            continue;
+                        }
                     }
 
                     // Reported before saving so the window shows the file being worked on while it
@@ -726,6 +730,8 @@ namespace DrariNor
             for (int index = 0; index < _forConversion.Count; index++)
             {
                 if (index >= _resultImage.Count) continue;
+                // A null result (no output name, or a declined overwrite) gets no row.
+                if (string.IsNullOrEmpty(_resultImage[index])) continue;
                 var item = _forConversion[index];
                 var fi = new FileInfo(_resultImage[index]);
                 var fl = fi.Length;

@@ -87,6 +87,38 @@ namespace DrariNor.Tests
             Assert.Equal(new[] { "p.png", "p_v2_.png" }, Files(output));
         }
 
+        [Fact]
+        public void ImageReportLeavesOutADeclinedOverwrite()
+        {
+            string output = Ui.NewFolder();
+            foreach (string name in new[] { "a.png", "b.png" })
+            {
+                _main.TargetImageItems.Add(Ui.Picture(_folder, name, ImageFormat.Png));
+                File.WriteAllText(Path.Combine(output, name), "old " + name);
+            }
+            Ui.Get<CheckBox>(_main, "chTargetFolder").Checked = true;
+            Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = output;
+            Properties.Settings.Default.TargetOverWrite = false;
+            Properties.Settings.Default.TargetAppend = false;
+            Properties.Settings.Default.TargetAsk = true;
+            _dialogs.Other = form =>
+            {
+                var ask = form as YesNo;
+                if (ask == null) return false;
+                ask.DialogResult = Ui.Get<Label>(ask, "lbQuestion").Text.Contains("a.png") ? DialogResult.No : DialogResult.Yes;
+                return true;
+            };
+
+            Ui.Click(_main, "bnCompressAll");
+            var all = Application.OpenForms.OfType<CompressAll>().Single();
+            Ui.WaitFor(() => Ui.Get<bool>(all, "_allDone"), 120);
+
+            var report = (System.Data.DataTable)Ui.Get<DataGridView>(all, "dgvImage").DataSource;
+            Assert.Equal("b.png", Assert.Single(report.Rows.Cast<System.Data.DataRow>())["File Name"]);
+            Assert.Equal(Helper.FormatSize(new FileInfo(Path.Combine(output, "b.png")).Length), report.Rows[0]["Target Size"]);
+            Assert.Equal("old a.png", File.ReadAllText(Path.Combine(output, "a.png")));
+        }
+
         private void SetOptions(Action<Options> choose)
         {
             _dialogs.Other = form =>
