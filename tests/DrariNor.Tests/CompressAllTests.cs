@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
@@ -113,8 +114,8 @@ namespace DrariNor.Tests
             var all = Application.OpenForms.OfType<CompressAll>().Single();
             Ui.WaitFor(() => Ui.Get<bool>(all, "_allDone"), 120);
 
-            var report = (System.Data.DataTable)Ui.Get<DataGridView>(all, "dgvImage").DataSource;
-            Assert.Equal("b.png", Assert.Single(report.Rows.Cast<System.Data.DataRow>())["File Name"]);
+            var report = (DataTable)Ui.Get<DataGridView>(all, "dgvImage").DataSource;
+            Assert.Equal("b.png", Assert.Single(report.Rows.Cast<DataRow>())["File Name"]);
             Assert.Equal(Helper.FormatSize(new FileInfo(Path.Combine(output, "b.png")).Length), report.Rows[0]["Target Size"]);
             Assert.Equal("old a.png", File.ReadAllText(Path.Combine(output, "a.png")));
         }
