@@ -63,8 +63,8 @@ request.ContentType = "application/x-www-form-urlencoded";
 request.ContentLength = bytes.Length;
  
 try{
-    var requestStream = request.GetRequestStream();
-    requestStream.Write(bytes, 0, bytes.Length);
+    using (var requestStream = request.GetRequestStream())
+        requestStream.Write(bytes, 0, bytes.Length);
  
     using (var response = request.GetResponse())
     {
@@ -205,7 +205,8 @@ if (os.Platform == PlatformID.Win32Windows)
             operatingSystem = "95";
             break;
         case 10:
-            if (vs.Revision.ToString() == "2222A")
+            // 98 Second Edition is 4.10.2222; the "A" is not part of the version number.
+            if (vs.Build == 2222)
                 operatingSystem = "98SE";
             else
                 operatingSystem = "98";
@@ -236,8 +237,12 @@ else if (os.Platform == PlatformID.Win32NT)
         case 6:
             if (vs.Minor == 0)
                 operatingSystem = "Vista";
-            else
+            else if (vs.Minor == 1)
                 operatingSystem = "7";
+            else if (vs.Minor == 2)
+                operatingSystem = "8";
+            else
+                operatingSystem = "8.1";
             break;
         default:
             break;
@@ -305,6 +310,8 @@ public static string GetMACAddress()
         }
         mo.Dispose();
     }
+    moc.Dispose();
+    mc.Dispose();
 
     // "AA:BB:CC:DD:EE:FF" becomes "AABBCCDDEEFF", twelve hex digits.
     str = str.Replace(":", "");
