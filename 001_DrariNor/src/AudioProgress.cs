@@ -111,6 +111,10 @@ namespace DrariNor
         catch (Exception ex)
         {
           Console.WriteLine(ex.Message);
+          // The batch ends as a failure, so the owner's wait ends and the report page shows.
+          Success = false;
+          tab.SelectedTab = tReport;
+          AllDone = true;
         }
         finally
         {
@@ -152,8 +156,8 @@ namespace DrariNor
           dr["Target Size"] = Helper.FormatSize(sTarget);
           // Example: a 4,000,000-byte source with a 1,000,000-byte target gives 0.25, shown as
           // "25%".
-          dr["Ratio"] = Math.Round((Convert.ToDouble(sTarget) /
-                             Convert.ToDouble(item.FileSize)), 2) * 100 + "%";
+          dr["Ratio"] = Math.Round(Convert.ToDouble(sTarget) /
+                             Convert.ToDouble(item.FileSize) * 100) + "%";
         }
         else
         {

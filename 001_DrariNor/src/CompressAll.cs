@@ -351,10 +351,10 @@ namespace DrariNor
                 if (res.Value)
                 {
                     newRow["Target Size"] = Helper.FormatSize(fl);
-                    // Ratio is target over source, rounded to two places and then scaled: 50 MB
-                    // from 200 MB gives 0.25, shown as 25%. A zero source size is a double
+                    // Ratio is target over source, scaled and then rounded to a whole percent: 50
+                    // MB from 200 MB gives 0.25, shown as 25%. A zero source size is a double
                     // division and yields Infinity or NaN rather than an exception.
-                    newRow["Ratio"] = (Math.Round(Convert.ToDouble(fl)/Convert.ToDouble(item.FileSize), 2)*100) + "%";
+                    newRow["Ratio"] = Math.Round(Convert.ToDouble(fl)/Convert.ToDouble(item.FileSize)*100) + "%";
                 }
                 else
                 {
@@ -381,11 +381,12 @@ namespace DrariNor
             var fileNamev = itemv.FileName;
             if (!File.Exists(fileNamev))
             {
-                // Yes moves on to the next item. Only that branch continues the queue.
+                // Yes moves on to the next item. Only that branch continues the queue. The skipped
+                // item leaves the list, so each later item keeps the index of its own result.
                 var askResultv = Helper.YesNo("File not found", string.Format("File{0}{1}{0}does not exists, do you want to skip this file?", Environment.NewLine, fileNamev));
                 if (askResultv == DialogResult.Yes)
                 {
-                    _videoIndex++;
+                    _itemsVideo.RemoveAt(_videoIndex);
                     RunCompressVideo();
                 }
             }
@@ -500,7 +501,7 @@ namespace DrariNor
                 if (res.Value)
                 {
                     newRow["Target Size"] = Helper.FormatSize(fl);
-                    newRow["Ratio"] = (Math.Round(Convert.ToDouble(fl) / Convert.ToDouble(item.FileSize), 2) * 100) + "%";
+                    newRow["Ratio"] = Math.Round(Convert.ToDouble(fl) / Convert.ToDouble(item.FileSize) * 100) + "%";
                 }
                 else
                 {
@@ -604,7 +605,7 @@ namespace DrariNor
             _qualityImage = quality;
             _targetFolderImage = targetFolder;
             _formatImage = format;
-            pbConvertingImage.Maximum = forConversion.Count;
+            pbConvertingImage.Maximum = _forConversion.Count;
             // Start reporting
             var itom = _forConversion[0];
             _startedImage = DateTime.Now;
@@ -615,8 +616,13 @@ namespace DrariNor
 
         private void LayoutCurrentImage(ImageListViewItem item)
         {
-            // Image.FromFile keeps the file open for as long as the returned image is alive.
-            sourcePb.Image = System.Drawing.Image.FromFile(item.FileName);
+            // Read through FreeImage, as the queue checks it, so every queued format shows (GDI+
+            // reads no JPEG 2000) and the file is not held open; the picture it replaces is freed.
+            var previous = sourcePb.Image;
+            var dib = FreeImage.LoadEx(item.FileName);
+            sourcePb.Image = FreeImage.GetBitmap(dib);
+            FreeImage.UnloadEx(ref dib);
+            if (previous != null) previous.Dispose();
             lbNameImage.Text = Path.GetFileName(item.FileName);
             lbDimensions.Text = FormatDimension(item.Dimensions);
             lbResolution.Text = FormatResolution(item.Resolution);
@@ -630,7 +636,7 @@ namespace DrariNor
             try
             {
                 DateTime ft;
-                DateTime.TryParse(dateTime.ToString(), out ft);
+                if (!DateTime.TryParse(dateTime.ToString(), out ft)) return "-";
                 return ft.ToShortDateString();
             }
             catch
@@ -662,6 +668,12 @@ namespace DrariNor
                     var fileInfo = _forConversion[index];
                     
                     var source = FreeImageBitmap.FromFile(fileInfo.FileName);
+                    // A file that can't be read as a picture is reported with no new name too.
+                    if (source == null)
+                    {
+                        bgConvertImage.ReportProgress(index, new Reporting { ItemOld = fileInfo });
+                        continue;
+                    }
                     bool isoriginal;
                     var toFormat = _keepSourceImage ? Helper.GetTargetImageFormat(0, true, fileInfo.FileName) : _formatImage;
                     var targetFile = Helper.CreateOutFileImage(fileInfo.FileName, _targetFolderImage, out isoriginal, _keepSourceImage, toFormat);
@@ -669,6 +681,7 @@ namespace DrariNor
                     // null result is recorded.
                     if (targetFile == null)
                     {
+                        source.Dispose();
                         bgConvertImage.ReportProgress(index, new Reporting { ItemOld = fileInfo });
                         continue;
                     }
@@ -682,6 +695,7 @@ namespace DrariNor
                         while (_askResultImage == DialogResult.None) Thread.Sleep(50);
                         if (_askResultImage == DialogResult.No)
                         {
+                            source.Dispose();
                             bgConvertImage.ReportProgress(index, new Reporting { ItemOld = fileInfo });
                             continue;
                         }
@@ -690,8 +704,16 @@ namespace DrariNor
                     // Reported before saving so the window shows the file being worked on while it
                     // converts.
                     bgConvertImage.ReportProgress(index, new Reporting { ItemOld = fileInfo, ItemNew = Helper.ChangeOutExtension(targetFile, toFormat, _keepSourceImage) });
-                    Helper.ReduceImageColor(ref source);
-                    Helper.SaveCompressed(targetFile, toFormat, source, _qualityImage, false);
+                    // A failed save leaves no output, which the report shows, and the batch goes on.
+                    try
+                    {
+                        Helper.ReduceImageColor(ref source);
+                        Helper.SaveCompressed(targetFile, toFormat, source, _qualityImage, false);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    source.Dispose();
                     // Checked only after a save, so cancelling lets the current file finish.
                     if (bgConvertImage.CancellationPending)
                     {
@@ -730,16 +752,25 @@ namespace DrariNor
             for (int index = 0; index < _forConversion.Count; index++)
             {
                 if (index >= _resultImage.Count) continue;
-                // A null result (no output name, or a declined overwrite) gets no row.
+                // A null result (no output name, an unreadable picture or a declined overwrite) gets
+                // no row.
                 if (string.IsNullOrEmpty(_resultImage[index])) continue;
                 var item = _forConversion[index];
                 var fi = new FileInfo(_resultImage[index]);
-                var fl = fi.Length;
+                var fl = fi.Exists ? fi.Length : 0;
                 var newRow = tbl.NewRow();
                 newRow["File Name"] = Path.GetFileName(item.FileName);
                 newRow["Source Size"] = Helper.FormatSize(item.FileSize);
-                newRow["Target Size"] = Helper.FormatSize(fl);
-                newRow["Ratio"] = (Math.Round(Convert.ToDouble(fl) / Convert.ToDouble(item.FileSize), 2) * 100) + "%";
+                if (fl > 0)
+                {
+                    newRow["Target Size"] = Helper.FormatSize(fl);
+                    newRow["Ratio"] = Math.Round(Convert.ToDouble(fl) / Convert.ToDouble(item.FileSize) * 100) + "%";
+                }
+                else
+                {
+                    newRow["Target Size"] = "Output file does not exist.";
+                    newRow["Ratio"] = "N/A";
+                }
                 tbl.Rows.Add(newRow);
             }
             dgvImage.DataSource = tbl;

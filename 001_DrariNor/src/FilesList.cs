@@ -70,8 +70,8 @@ namespace DrariNor
         }
 
         /// <summary>
-        /// Gives an empty array for a missing folder. Each pattern is searched separately, so a
-        /// file matching two patterns is listed twice.
+        /// Gives an empty array for a missing folder. Each pattern is searched separately, and a
+        /// file matching two patterns (on Windows "*.jpg" also finds .jpeg files) is listed once.
         /// </summary>
         private string[] GetFiles(string folder, List<string> filters)
         {
@@ -82,7 +82,8 @@ namespace DrariNor
                     SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
                 foreach (string filter in filters)
                 {
-                    lst.AddRange(Directory.GetFiles(folder, filter, opt));
+                    foreach (string file in Directory.GetFiles(folder, filter, opt))
+                        if (!lst.Contains(file)) lst.Add(file);
                 }
             }
             return lst.ToArray();

@@ -21,7 +21,7 @@ namespace DrariNor
         /// <summary>
         /// Returns the MAC address of the first IP-enabled adapter with its colons removed, or an
         /// empty string when no adapter qualifies. Each management object is disposed, including
-        /// the one that ends the loop.
+        /// the one that ends the loop, and so are the collection and the class.
         /// </summary>
         public static string GetMACAddress()
         {
@@ -42,6 +42,8 @@ namespace DrariNor
                 }
                 mo.Dispose();
             }
+            moc.Dispose();
+            mc.Dispose();
             MACAddress = MACAddress.Replace(":", "");
             return MACAddress;
         }

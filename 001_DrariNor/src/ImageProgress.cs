@@ -59,7 +59,13 @@ namespace DrariNor
 
         private void LayoutCurrent(ImageListViewItem item)
         {
-            sourcePb.Image = Image.FromFile(item.FileName);
+            // Read through FreeImage, as the queue checks it, so every queued format shows (GDI+
+            // reads no JPEG 2000) and the file is not held open; the picture it replaces is freed.
+            Image previous = sourcePb.Image;
+            FIBITMAP dib = FreeImage.LoadEx(item.FileName);
+            sourcePb.Image = FreeImage.GetBitmap(dib);
+            FreeImage.UnloadEx(ref dib);
+            if (previous != null) previous.Dispose();
             lbName.Text = Path.GetFileName(item.FileName);
             lbDimensions.Text =  FormatDimension(item.Dimensions);
             lbResolution.Text = FormatResolution(item.Resolution);
@@ -107,6 +113,8 @@ namespace DrariNor
                     if (!File.Exists(item.FileName)) { bgConvert.ReportProgress(i, new Reporting { ItemOld = item }); continue; }
 
                     FreeImageBitmap fi = FreeImageBitmap.FromFile(item.FileName);
+                    // A file that can't be read as a picture is reported with no output too.
+                    if (fi == null) { bgConvert.ReportProgress(i, new Reporting { ItemOld = item }); continue; }
                     bool overwrite;
                     // When keeping the source format, the format comes from the source file name,
                     // not from the chosen one.
@@ -117,6 +125,7 @@ namespace DrariNor
                     if (outfile == null)
                     {
                         // Pass original item with no file name 
+                        fi.Dispose();
                         bgConvert.ReportProgress(i, new Reporting { ItemOld = item });
                         continue;
                     }
@@ -130,7 +139,7 @@ namespace DrariNor
                         // volatile field every 50 ms until the answer arrives.
                         BeginInvoke(new AskOverwrite(AskOverwriteFile), outfile);
                         while (_askResult == DialogResult.None) System.Threading.Thread.Sleep(50);
-                        if (_askResult == DialogResult.No) { bgConvert.ReportProgress(i, new Reporting { ItemOld = item }); continue; }
+                        if (_askResult == DialogResult.No) { fi.Dispose(); bgConvert.ReportProgress(i, new Reporting { ItemOld = item }); continue; }
                     }
 
                     var inf = new FileInfo(item.FileName);
@@ -140,8 +149,16 @@ namespace DrariNor
                     // converted, not the last one finished.
                     bgConvert.ReportProgress(i, rp);
 
-                    Helper.ReduceImageColor(ref fi);
-                    Helper.SaveCompressed(outfile, format, fi, _quality, false);
+                    // A failed save leaves no output, which the report shows, and the batch goes on.
+                    try
+                    {
+                        Helper.ReduceImageColor(ref fi);
+                        Helper.SaveCompressed(outfile, format, fi, _quality, false);
+                    }
+                    catch
+                    {
+                    }
+                    fi.Dispose();
 
                     // Cancellation is checked only after a save, so the current file is always
                     // finished first.
@@ -232,7 +249,7 @@ namespace DrariNor
                 {
                     dr["Target Size"] = Helper.FormatSize(resultSize);
                     // For example, a 250 KB result from a 1000 KB source gives 0.25, shown as 25%.
-                    dr["Ratio"] = (Math.Round(Convert.ToDouble(resultSize)/Convert.ToDouble(item.FileSize), 2)*100) + @"%";
+                    dr["Ratio"] = Math.Round(Convert.ToDouble(resultSize)/Convert.ToDouble(item.FileSize)*100) + @"%";
                 }
                 else
                 {

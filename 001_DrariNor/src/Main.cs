@@ -591,7 +591,7 @@ namespace DrariNor
 
         private void bnRemove_Click(object sender, EventArgs e)
         {
-            foreach (var item in targetList.SelectedItems)
+            foreach (var item in targetList.SelectedItems.ToList())
             {
                 targetList.Items.Remove(item);
             }
@@ -609,7 +609,7 @@ namespace DrariNor
 
         private void bnRemoveVideo_Click(object sender, EventArgs e)
         {
-            foreach (var item in targetVideo.SelectedItems)
+            foreach (var item in targetVideo.SelectedItems.ToList())
                 targetVideo.Items.Remove(item);
         }
 
@@ -669,7 +669,7 @@ namespace DrariNor
 
         private void bnRemoveAudio_Click(object sender, EventArgs e)
         {
-            foreach (var item in targetAudio.SelectedItems)
+            foreach (var item in targetAudio.SelectedItems.ToList())
                 targetAudio.Items.Remove(item);
         }
 
@@ -697,8 +697,10 @@ namespace DrariNor
         private void ShowImage(bool keepSource, int? formatIndex)
         {
             // The preview is cleared first, so a missing file or a failed encode leaves it blank
-            // rather than showing the previous image.
+            // rather than showing the previous image, which is freed.
+            var previous = picTarget.Image;
             picTarget.Image = null;
+            if (previous != null) previous.Dispose();
             var items = targetList.SelectedItems;
             if (items == null || items.Count < 1) return;
             // Only the first selected item is previewed when several are selected.
@@ -728,8 +730,9 @@ namespace DrariNor
             var bit = FreeImageBitmap.FromFile(fileName);
             if (bit == null) return null;
 
-            // Format the temp file
+            // Format the temp file; the empty .tmp file that names it is not used.
             var tempFile = Path.GetTempFileName();
+            Helper.DeleteFile(tempFile);
             tempFile = Helper.ChangeOutExtension(tempFile, format, false);
 
             // Delete the TEMP file
@@ -738,6 +741,7 @@ namespace DrariNor
             // Save the image
             Helper.ReduceImageColor(ref bit);
             Helper.SaveCompressed(tempFile, format, bit, qualityTrack.Value, false);
+            bit.Dispose();
 
             // Show in the preview
             try
@@ -749,6 +753,11 @@ namespace DrariNor
             catch
             {
                 return null;
+            }
+            finally
+            {
+                // The preview holds its own copy of the pixels, so the encoded file goes.
+                Helper.DeleteFile(tempFile);
             }
         }
 
@@ -897,7 +906,8 @@ namespace DrariNor
         {
             var args = (Arguments)e.Argument;
 
-            ShowImage(args.KeepSource, args.SelectedIndex);
+            // The preview and the queue's selection belong to the UI thread.
+            Invoke(new MethodInvoker(() => ShowImage(args.KeepSource, args.SelectedIndex)));
         }
 
         private void chTargetFolder_CheckedChanged(object sender, EventArgs e)
@@ -1033,8 +1043,9 @@ namespace DrariNor
             var item = items[0];
             var fileName = item.FileName;
 
-            // Prepare output file name
+            // Prepare output file name; the empty .tmp file that names it is not used.
             var tempFile = Path.GetTempFileName();
+            Helper.DeleteFile(tempFile);
             var index = cVideoC.SelectedIndex;
             // Index 0 means "Original". A null extension from VideoExtension falls back to the
             // source file's own extension, without the dot.
@@ -1095,6 +1106,9 @@ namespace DrariNor
             // newLogic is true only when the sender is the bFive ("Test") button, which
             // bFive_Click passes in. The regular Compress button always runs with it false.
             var newLogic = (sender is ComponentFactory.Krypton.Toolkit.KryptonButton) && ((ComponentFactory.Krypton.Toolkit.KryptonButton)sender).Name == bFive.Name;
+            // The DoEvents loop below keeps the buttons live while a batch runs; a second click
+            // is turned away, as on images.
+            if (_videoWorking) return;
             if (targetVideo.Items.Count < 1)
             {
                 Helper.ShowWarning("Source list is empty!");
@@ -1122,6 +1136,7 @@ namespace DrariNor
                     i = 0;
 
                 var vp = new VideoProgress(items, videoQ.Value, tOutVideo.Text, i, newLogic);
+                _videoWorking = true;
                 vp.Show(this);
                 // This polls every 50 ms and pumps messages until VideoProgress sets AllDone.
                 while (!vp.AllDone)
@@ -1129,6 +1144,7 @@ namespace DrariNor
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
+                _videoWorking = false;
                 // The upload prompt appears only when the batch did not succeed and the user has
                 // not turned it off through ShowUpload.
                 if (!vp.Success && Properties.Settings.Default.ShowUpload)
@@ -1381,8 +1397,13 @@ namespace DrariNor
         }
         #endregion
 
+        private bool _videoWorking;
+        private bool _audioWorking;
+
         private void bnCompressAudio_Click(object sender, EventArgs e)
         {
+            // A click while a batch runs is turned away, as on video.
+            if (_audioWorking) return;
             if (targetAudio.Items.Count < 1)
             {
                 Helper.ShowWarning("Source list is empty!");
@@ -1409,12 +1430,14 @@ namespace DrariNor
                 // The queue is copied into a fresh list, and the wait loop polls AllDone every 50
                 // ms just as the video path does.
                 var cp = new AudioProgress(qualityAudio.Value, tOutAudio.Text, items, i);
+                _audioWorking = true;
                 cp.Show(this);
                 while (!cp.AllDone)
                 {
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
+                _audioWorking = false;
                 if (!cp.Success && Properties.Settings.Default.ShowUpload)
                 {
                     ShowUpload(Helper.ConversionType.Audio);
@@ -1432,7 +1455,8 @@ namespace DrariNor
             Helper.DeleteVideoLog();
             var all = new CompressAll();
             // Images
-            if (targetList.Items.Count > 0 && !string.IsNullOrEmpty(txImageOutputFolder.Text) && Directory.Exists(txImageOutputFolder.Text))
+            var outFol = chTargetFolder.Checked ? txImageOutputFolder.Text : tImageFolder.Text;
+            if (targetList.Items.Count > 0 && !string.IsNullOrEmpty(outFol) && Directory.Exists(outFol))
             {
                 var list = new List<Manina.Windows.Forms.ImageListViewItem>();
                 foreach (var item in targetList.Items)
@@ -1453,7 +1477,6 @@ namespace DrariNor
                     list.Add(item);
                 }
                 all.Image = true;
-                var outFol = chTargetFolder.Checked ? txImageOutputFolder.Text : tImageFolder.Text;
                 if (cImageOutputFormat.SelectedIndex == 0)
                     all.SetImage(list, qualityTrack.Value, outFol, true, FREE_IMAGE_FORMAT.FIF_UNKNOWN);
                 else

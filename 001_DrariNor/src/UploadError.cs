@@ -31,6 +31,8 @@ namespace DrariNor
 
         private void Upload_Click(object sender, EventArgs e)
         {
+            // The wait below pumps messages, so a second click can come while the upload runs.
+            if (bgUpload.IsBusy) return;
             string location = Helper.Log(_type);
             if (!File.Exists(location))
             {

@@ -135,6 +135,10 @@ namespace DrariNor
             catch (Exception ee)
             {                
                 Console.WriteLine(ee.Message);
+                // The batch ends as a failure, so the owner's wait ends and the report page shows.
+                Success = false;
+                tab.SelectedTab = tReport;
+                AllDone = true;
             }
             finally
             {
@@ -175,10 +179,9 @@ namespace DrariNor
                 if (p.Value)
                 {
                     dr["Target Size"] = Helper.FormatSize(size);
-                    // Rounded to two decimals before scaling, so the percent is whole. For
-                    // example, 25 MB of 100 MB gives "25%". A zero source size yields Infinity or
-                    // NaN, not an exception.
-                    dr["Ratio"] = (Math.Round(Convert.ToDouble(size) / Convert.ToDouble(item.FileSize), 2) * 100).ToString() + "%";   
+                    // Scaled before rounding, so the percent is whole. For example, 25 MB of 100 MB
+                    // gives "25%". A zero source size yields Infinity or NaN, not an exception.
+                    dr["Ratio"] = Math.Round(Convert.ToDouble(size) / Convert.ToDouble(item.FileSize) * 100).ToString() + "%";   
                 }
                 else
                 {
@@ -210,10 +213,11 @@ namespace DrariNor
                 var fileName = item.FileName;
                 if (!File.Exists(fileName))
                 {
-                    // Yes skips this file; No stops the whole batch.
+                    // Yes skips this file; No stops the whole batch. A skipped file leaves the list, so
+                    // each later item keeps the index of its own result.
                     var m = Helper.YesNo("File not found", string.Format("File{0}{1}{0}does not exists, do you want to skip this file?", 
                                                              Environment.NewLine, fileName));
-                    if(m==DialogResult.Yes) continue;
+                    if(m==DialogResult.Yes) { _items.RemoveAt(i--); continue; }
                     return;
                 }
                 pbAll.BeginInvoke(new ReportOverall(ShowOverall), new object[] { i, fileName });

@@ -120,6 +120,32 @@ namespace DrariNor.Tests
             Assert.Equal("old a.png", File.ReadAllText(Path.Combine(output, "a.png")));
         }
 
+        [Fact]
+        public void ImagesGoToTheSourceFolderAndOneThatFailsDoesNotStopTheRest()
+        {
+            Ui.Get<TextBox>(_main, "tImageFolder").Text = _folder;
+            // The first picture, shown at once, is a JPEG 2000 one, which GDI+ can't read.
+            string first = Path.Combine(_folder, "b.jp2");
+            Assert.Equal(0, Ui.Run("ffmpeg", string.Format("-v error -y -f lavfi -i testsrc=size=64x48 -frames 1 \"{0}\"", first)));
+            _main.TargetImageItems.Add(first);
+            foreach (string name in new[] { "a.png", "c.png" }) _main.TargetImageItems.Add(Ui.Picture(_folder, name, ImageFormat.Png));
+            File.WriteAllText(Path.Combine(_folder, "a.png"), "no longer a picture");
+            Directory.CreateDirectory(Path.Combine(_folder, "b.bmp"));
+            Ui.Get<CheckBox>(_main, "chTargetFolder").Checked = false;
+            Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = "";
+            Ui.Get<ComboBox>(_main, "cImageOutputFormat").SelectedIndex = 2;
+
+            Ui.Click(_main, "bnCompressAll");
+            var all = Application.OpenForms.OfType<CompressAll>().Single();
+            Ui.WaitFor(() => Ui.Get<bool>(all, "_allDone"), 120);
+
+            Assert.True(File.Exists(Path.Combine(_folder, "c.bmp")));
+            var report = (DataTable)Ui.Get<DataGridView>(all, "dgvImage").DataSource;
+            Assert.Equal(new[] { "b.jp2", "c.png" }, report.Rows.Cast<DataRow>().Select(r => r["File Name"]).ToArray());
+            Assert.Equal("Output file does not exist.", report.Rows[0]["Target Size"]);
+            Assert.Equal(Helper.FormatSize(new FileInfo(Path.Combine(_folder, "c.bmp")).Length), report.Rows[1]["Target Size"]);
+        }
+
         private void SetOptions(Action<Options> choose)
         {
             _dialogs.Other = form =>

@@ -95,6 +95,20 @@ namespace DrariNor.Tests
             SelectAll(Queue);
             Assert.NotNull(preview.Image);
             Assert.Equal(new System.Drawing.Size(64, 48), preview.Image.Size);
+
+            // The slider encodes again, in the background, and shows it from the UI thread.
+            var shown = preview.Image;
+            var quality = Ui.Get<XComponent.SliderBar.MACTrackBar>(_main, "qualityTrack");
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                quality.Value = quality.Value == 1 ? 2 : 1;
+                Ui.WaitFor(() => preview.Image != null && preview.Image != shown, 20);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
         }
 
         [Fact]
@@ -119,7 +133,7 @@ namespace DrariNor.Tests
             Assert.Equal(2, report.Rows.Count);
             double ratio = (double)new FileInfo(Path.Combine(output, "two.png")).Length / new FileInfo(Path.Combine(_folder, "two.png")).Length;
             Assert.Equal("two.png", report.Rows[1]["File Name"]);
-            Assert.Equal(Math.Round(ratio, 2) * 100 + "%", report.Rows[1]["Ratio"]);
+            Assert.Equal(Math.Round(ratio * 100) + "%", report.Rows[1]["Ratio"]);
 
             // An existing target is renamed by the Options' rule; "Original" keeps each format.
             Ui.Get<ComboBox>(_main, "cImageOutputFormat").SelectedIndex = 0;
@@ -144,22 +158,28 @@ namespace DrariNor.Tests
                 ask.DialogResult = DialogResult.No;
                 return true;
             };
-            foreach (string name in new[] { "one.jpg", "three.bmp", "two.png" }) Queue.Items.Add(Path.Combine(_folder, name));
+            Ui.Picture(_folder, "four.gif", ImageFormat.Gif);
+            foreach (string name in new[] { "one.jpg", "three.bmp", "four.gif", "two.png" }) Queue.Items.Add(Path.Combine(_folder, name));
             File.Delete(Path.Combine(_folder, "three.bmp"));
+            File.WriteAllText(Path.Combine(_folder, "four.gif"), "no longer a picture");
             Ui.Get<CheckBox>(_main, "chTargetFolder").Checked = true;
             Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = output;
 
             DataTable report = Compress();
-            Assert.Equal(new[] { "one.jpg", "three.bmp", "two.png" }, report.Rows.Cast<DataRow>().Select(r => r["File Name"]).ToArray());
+            Assert.Equal(new[] { "one.jpg", "three.bmp", "four.gif", "two.png" }, report.Rows.Cast<DataRow>().Select(r => r["File Name"]).ToArray());
             Assert.Equal("Output file does not exist.", report.Rows[0]["Target Size"]);
             Assert.Equal("Output file does not exist.", report.Rows[1]["Target Size"]);
-            Assert.Equal(Helper.FormatSize(new FileInfo(Path.Combine(output, "two.png")).Length), report.Rows[2]["Target Size"]);
+            Assert.Equal("Output file does not exist.", report.Rows[2]["Target Size"]);
+            Assert.Equal(Helper.FormatSize(new FileInfo(Path.Combine(output, "two.png")).Length), report.Rows[3]["Target Size"]);
         }
 
         [Fact]
         public void ProgressPagesFillTheirTablessControlWithNoHeaderBand()
         {
-            Queue.Items.Add(Path.Combine(_folder, "one.jpg"));
+            // A JPEG 2000 picture, which GDI+ can't read, is the first one shown.
+            string jp2 = Path.Combine(_folder, "four.jp2");
+            Assert.Equal(0, Ui.Run("ffmpeg", string.Format("-v error -y -f lavfi -i testsrc=size=64x48 -frames 1 \"{0}\"", jp2)));
+            Queue.Items.Add(jp2);
             Ui.Get<CheckBox>(_main, "chTargetFolder").Checked = true;
             Ui.Get<TextBox>(_main, "txImageOutputFolder").Text = Ui.NewFolder();
             Ui.Click(_main, "bnCompress");

@@ -71,6 +71,7 @@ namespace DrariNor.Tests
             List("targetVideo").Items.Add(Path.Combine(_folder, "clip.mp4"));
             Ui.Get<ComboBox>(_main, "cVideoC").SelectedIndex = 8;
             Ui.Get<TextBox>(_main, "tOutVideo").Text = _output;
+            ClickAgainWhileRunning<VideoProgress>("bnConvertV");
             Ui.Click(_main, "bnConvertV");
 
             var progress = Application.OpenForms.OfType<VideoProgress>().Single();
@@ -100,6 +101,7 @@ namespace DrariNor.Tests
             List("targetAudio").Items.Add(Path.Combine(_folder, "song.mp3"));
             Ui.Get<ComboBox>(_main, "cAudioFormat").SelectedIndex = 1;
             Ui.Get<TextBox>(_main, "tOutAudio").Text = _output;
+            ClickAgainWhileRunning<AudioProgress>("bnCompressAudio");
             Ui.Click(_main, "bnCompressAudio");
 
             var progress = Application.OpenForms.OfType<AudioProgress>().Single();
@@ -109,6 +111,81 @@ namespace DrariNor.Tests
             var report = (DataTable)Ui.Get<DataGridView>(progress, "dgv").DataSource;
             Assert.Equal(2, report.Rows.Count);
             Assert.EndsWith("%", (string)report.Rows[1]["Ratio"]);
+        }
+
+        [Fact]
+        public void VideoReportPairsEachClipWithItsOwnResultAfterASkippedOne()
+        {
+            foreach (string name in new[] { "a.mp4", "b.mp4", "c.mp4" })
+            {
+                File.Copy(Path.Combine(_folder, "clip.mp4"), Path.Combine(_folder, name));
+                List("targetVideo").Items.Add(Path.Combine(_folder, name));
+            }
+            // b.mp4 goes while a.mp4 is encoded; the question about it is answered Yes, skip.
+            _dialogs.Other = form =>
+            {
+                if (form is VideoProgress) File.Delete(Path.Combine(_folder, "b.mp4"));
+                return false;
+            };
+            Ui.Get<ComboBox>(_main, "cVideoC").SelectedIndex = 8;
+            Ui.Get<TextBox>(_main, "tOutVideo").Text = _output;
+            Ui.Click(_main, "bnConvertV");
+
+            var report = (DataTable)Ui.Get<DataGridView>(Application.OpenForms.OfType<VideoProgress>().Single(), "dgv").DataSource;
+            Assert.Equal(new[] { "a.mp4", "c.mp4" }, report.Rows.Cast<DataRow>().Select(r => r["File Name"]).ToArray());
+            Assert.Equal(Helper.FormatSize(new FileInfo(Path.Combine(_output, "c.mkv")).Length), report.Rows[1]["Target Size"]);
+        }
+
+        [Fact]
+        public void ABatchWhoseLogCannotBeOpenedEndsAsAFailure()
+        {
+            List("targetAudio").Items.Add(Path.Combine(_folder, "song.mp3"));
+            List("targetVideo").Items.Add(Path.Combine(_folder, "clip.mp4"));
+            Ui.Get<TextBox>(_main, "tOutAudio").Text = _output;
+            Ui.Get<TextBox>(_main, "tOutVideo").Text = _output;
+            Helper.DeleteAudioLog();
+            Helper.DeleteVideoLog();
+            Directory.CreateDirectory(Helper.AudioLog);
+            Directory.CreateDirectory(Helper.VideoLog);
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            bool stuck = false;
+            // Ends a wait that never ends by itself, so the test fails instead of hanging.
+            _dialogs.Other = form =>
+            {
+                if (clock.Elapsed.TotalSeconds < 30) return false;
+                if (form is AudioProgress) stuck = ((AudioProgress)form).AllDone = true;
+                if (form is VideoProgress) stuck = ((VideoProgress)form).AllDone = true;
+                return false;
+            };
+            try
+            {
+                Ui.Click(_main, "bnCompressAudio");
+                Ui.Click(_main, "bnConvertV");
+            }
+            finally
+            {
+                Directory.Delete(Helper.AudioLog);
+                Directory.Delete(Helper.VideoLog);
+            }
+            Assert.False(stuck);
+            Assert.Equal(new[] { "upload prompt", "upload prompt" }, _dialogs.Seen);
+            Assert.False(Application.OpenForms.OfType<AudioProgress>().Single().Success);
+            Assert.False(Application.OpenForms.OfType<VideoProgress>().Single().Success);
+        }
+
+        /// <summary>
+        /// Clicks the button once more while the batch's window is open.
+        /// </summary>
+        private void ClickAgainWhileRunning<TProgress>(string button)
+        {
+            bool clicked = false;
+            _dialogs.Other = form =>
+            {
+                if (!(form is TProgress) || clicked) return false;
+                clicked = true;
+                Ui.Click(_main, button);
+                return false;
+            };
         }
 
         [Fact]
