@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 
 namespace DrariNor
 {
@@ -82,8 +83,7 @@ namespace DrariNor
                     SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
                 foreach (string filter in filters)
                 {
-                    foreach (string file in Directory.GetFiles(folder, filter, opt))
-                        if (!lst.Contains(file)) lst.Add(file);
+                    lst.AddRange(Directory.GetFiles(folder, filter, opt).Except(lst).ToArray());
                 }
             }
             return lst.ToArray();
