@@ -28,7 +28,7 @@ namespace DrariNor
     private int _audioC;
     private StreamWriter _logWriter;
     private bool _working;
-    private bool _stoped;
+    private bool _stopped;
 
     /// <summary>
     /// Items first go through Helper.CheckExists. Success starts true and turns false only when a
@@ -52,7 +52,7 @@ namespace DrariNor
 
     /// <summary>
     /// Keyed by output path. A value stays true until the encoder reports a failure for that path.
-    /// Sumarize matches entry i to item i through Helper.GetResultPair.
+    /// Summarize matches entry i to item i through Helper.GetResultPair.
     /// </summary>
     private Dictionary<string, bool> _result = new Dictionary<string, bool>();
 
@@ -101,12 +101,12 @@ namespace DrariNor
         
           RunCompress();
 
-          if (_stoped)
+          if (_stopped)
           {
             Close();
           }
 
-          Sumarize();
+          Summarize();
         }
         catch (Exception ex)
         {
@@ -126,7 +126,7 @@ namespace DrariNor
     public bool AllDone { get; set; }
     public bool Success { get; set; }
 
-    private void Sumarize()
+    private void Summarize()
     {
       DataTable dt = new DataTable();
       dt.Columns.Add("File Name");
@@ -164,7 +164,7 @@ namespace DrariNor
           dr["Target Size"] = "ERROR, check log for details.";
           dr["Ratio"] = "N/A";
           // Failures caused by cancelling do not mark the batch as unsuccessful.
-          if (!_stoped) Success = false;
+          if (!_stopped) Success = false;
         }
 
         dt.Rows.Add(dr);
@@ -194,7 +194,7 @@ namespace DrariNor
       // Cancel can be clicked.
       for (int i = 0; i <= _items.Count - 1; i++)
       {
-        if (_stoped) return;
+        if (_stopped) return;
 
         ImageListViewItem item = _items[i];
 
@@ -287,7 +287,7 @@ namespace DrariNor
     /// </summary>
     private void bnCancel_Click(object sender, EventArgs e)
     {
-      _stoped = true;
+      _stopped = true;
       _venc.Stop();
     }
 

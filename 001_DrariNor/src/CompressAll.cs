@@ -161,7 +161,7 @@ namespace DrariNor
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
-                SumarizeAudio();
+                SummarizeAudio();
             }
             if (Video && !_allCanceled)
             {
@@ -180,7 +180,7 @@ namespace DrariNor
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
-                SumarizeVideo();
+                SummarizeVideo();
             }
             if (parallel && !_allCanceled)
             {
@@ -190,12 +190,12 @@ namespace DrariNor
                 {
                     if (_stoppedVideo && Video && !_videoSummaryDone)
                     {
-                        SumarizeVideo();
+                        SummarizeVideo();
                         _videoSummaryDone = true;
                     }
                     if (_stoppedAudio && Audio && !_audioSummaryDone)
                     {
-                        SumarizeAudio();
+                        SummarizeAudio();
                         _audioSummaryDone = true;
                     }
                     Application.DoEvents();
@@ -203,8 +203,8 @@ namespace DrariNor
                 }
                 // Both summaries rebuild their DataTable from scratch, so running them again after
                 // the loop only rebinds the grid with the final results.
-                if (Video) SumarizeVideo();
-                if (Audio) SumarizeAudio();
+                if (Video) SummarizeVideo();
+                if (Audio) SummarizeAudio();
             }
             _allDone = true;
             bnCancelAll.Text = "Close";
@@ -328,7 +328,7 @@ namespace DrariNor
             catch (Exception) { }
         }
 
-        private void SumarizeVideo()
+        private void SummarizeVideo()
         {
             var tbl = new DataTable();
             tbl.Columns.Add("File Name");
@@ -409,7 +409,7 @@ namespace DrariNor
                     targetv = locPathv != null ? Path.Combine(locPathv, locNamev) : locNamev;
                 }
                 // Added before the overwrite prompt, so a declined file still holds its slot in
-                // the index pairing that SumarizeVideo relies on.
+                // the index pairing that SummarizeVideo relies on.
                 _resultVideo.Add(targetv, true);
                 var profilev = Helper.BuildVideoProfile(itemv, _vqValue, false, itemv.VideoFormat, _vCodecIndex, false);
                 if (neworiginalv)
@@ -479,7 +479,7 @@ namespace DrariNor
                 pbCurrentAudio.Value = ToSeconds(e.CurrentTime);
         }
 
-        private void SumarizeAudio()
+        private void SummarizeAudio()
         {
             var tbl = new DataTable();
             tbl.Columns.Add("File Name");

@@ -149,7 +149,7 @@ namespace DrariNor
             var startScreen = new Thread(SplashScreenThreaded.SplashScreen.ShowSplashScreen) {IsBackground = true};
             startScreen.Start();
 
-            SplashScreenThreaded.SplashScreen.UdpateStatusText("Initializing UI");
+            SplashScreenThreaded.SplashScreen.UpdateStatusText("Initializing UI");
 
             InitializeComponent();
 
@@ -198,20 +198,20 @@ namespace DrariNor
             if (Directory.Exists(Helper.LastAudioFolder)) tAudioFolder.Text = Helper.LastAudioFolder;
             if (Directory.Exists(Helper.OutputAudioFolder)) tOutAudio.Text = Helper.OutputAudioFolder;
 
-            SplashScreenThreaded.SplashScreen.UdpateStatusText("Loading options");
+            SplashScreenThreaded.SplashScreen.UpdateStatusText("Loading options");
 
             // This must run before LoadCompressionSetting. It lowers every quality slider's
             // Maximum to 4 (the designer sets 10 for video and audio), so saved quality values are
             // applied against the 0..4 range.
             SetControlOptions();
 
-            SplashScreenThreaded.SplashScreen.UdpateStatusText("Loading settings");
+            SplashScreenThreaded.SplashScreen.UpdateStatusText("Loading settings");
             LoadCompressionSetting();
             // This matches kryptonCheckSet.CheckedButton = bnVideo from the designer, so the
             // highlighted side button and the visible tab agree at start.
             tab.SelectTab(tabVideo);
 
-            SplashScreenThreaded.SplashScreen.UdpateStatusText("Checking for updates");
+            SplashScreenThreaded.SplashScreen.UpdateStatusText("Checking for updates");
 
 
             Helper.Update(true);
@@ -283,10 +283,10 @@ namespace DrariNor
             qualityTrack.AddTextItem(3, "80%");
             qualityTrack.AddTextItem(4, "100%");
 
-            SplashScreenThreaded.SplashScreen.UdpateStatusTextAndWait("Loading previous session", 3000);
+            SplashScreenThreaded.SplashScreen.UpdateStatusTextAndWait("Loading previous session", 3000);
             LoadPreviousSession();
 
-            SplashScreenThreaded.SplashScreen.UdpateStatusTextAndWait("Done", 500);
+            SplashScreenThreaded.SplashScreen.UpdateStatusTextAndWait("Done", 500);
             // Show comes before the splash closes, so a window is always on screen. Activate is
             // called after the splash is gone so that the main form takes the foreground.
             Show();

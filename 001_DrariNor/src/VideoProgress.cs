@@ -25,7 +25,7 @@ namespace DrariNor
         private readonly Dictionary<string, bool> _result = new Dictionary<string, bool>(); 
         StreamWriter _logWriter;
         private bool _working;
-        private bool _stoped;
+        private bool _stopped;
         public delegate void ReportResult(bool success);
 
         private IContainer components = null;
@@ -128,9 +128,9 @@ namespace DrariNor
                 _logWriter = new StreamWriter(Helper.VideoLog,true);
                 _logWriter.WriteLine(Helper.LogHeader());
                 RunCompress();
-                if (_stoped) Close();
+                if (_stopped) Close();
                    
-                Sumarize();
+                Summarize();
             }
             catch (Exception ee)
             {                
@@ -153,7 +153,7 @@ namespace DrariNor
             get { return _success; }
             set { _success = value; }
         }
-        private void Sumarize()
+        private void Summarize()
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("File Name");
@@ -188,7 +188,7 @@ namespace DrariNor
                     dr["Target Size"] = "ERROR, check log for details.";
                     dr["Ratio"] = "N/A";
                     // A cancelled batch does not count as a failure.
-                    if (!_stoped) Success = false;
+                    if (!_stopped) Success = false;
                 }
                 dt.Rows.Add(dr);
             }
@@ -208,7 +208,7 @@ namespace DrariNor
         {
             for (int i = 0; i < _items.Count; i++)
             {
-                if (_stoped) return;
+                if (_stopped) return;
                 var item = _items[i];
                 var fileName = item.FileName;
                 if (!File.Exists(fileName))
@@ -295,8 +295,8 @@ namespace DrariNor
 
         private void bnCancel_Click(object sender, EventArgs e)
         {
-            // The loop checks _stoped before the next file, and Stop ends the current encode.
-            _stoped = true;
+            // The loop checks _stopped before the next file, and Stop ends the current encode.
+            _stopped = true;
             _venc.Stop();
         }
 

@@ -41,7 +41,7 @@ namespace SplashScreenThreaded
             Application.Run(splash);
         }
 
-        public static void UdpateStatusText(string text)
+        public static void UpdateStatusText(string text)
         {
             lock (Sync)
             {
@@ -54,9 +54,9 @@ namespace SplashScreenThreaded
         /// <summary>
         /// Shows the text, then holds the calling thread for the given time so it can be read.
         /// </summary>
-        public static void UdpateStatusTextAndWait(string text, int milliseconds)
+        public static void UpdateStatusTextAndWait(string text, int milliseconds)
         {
-            UdpateStatusText(text);
+            UpdateStatusText(text);
             System.Threading.Thread.Sleep(milliseconds);
         }
 
