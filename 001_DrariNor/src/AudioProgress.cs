@@ -23,9 +23,9 @@ namespace DrariNor
 
     private List<ImageListViewItem> _items;
     private Encoder _venc = new Encoder();
-    private int _qI;
+    private int _quality;
     private string _targetFolder;
-    private int _audioC;
+    private int _codecIndex;
     private StreamWriter _logWriter;
     private bool _working;
     private bool _stopped;
@@ -34,14 +34,14 @@ namespace DrariNor
     /// Items first go through Helper.CheckExists. Success starts true and turns false only when a
     /// file fails without a cancel.
     /// </summary>
-    public AudioProgress(int qualityI, string targetFolder, List<ImageListViewItem> items, int audioC)
+    public AudioProgress(int quality, string targetFolder, List<ImageListViewItem> items, int codecIndex)
       : this()
     {
 
       _items = Helper.CheckExists(items);
-      _qI = qualityI;
+      _quality = quality;
       _targetFolder = targetFolder;
-      _audioC = audioC;
+      _codecIndex = codecIndex;
       _venc.OnEncodeProgress += new EncodeProgressEventHandler(_enc_OnEncodeProgress);
       _venc.OnEncodeFinished += new EncodeFinishedEventHandler(_enc_OnEncodeFinished);
 
@@ -205,7 +205,7 @@ namespace DrariNor
         pbCurrent.BeginInvoke(new ReportCurrent(this.ShowCurrent), new object[] { item.Duration });
 
 
-        string outFile = Helper.CreateAudioOutFile(f, _audioC, out string format, _targetFolder, out bool exist);
+        string outFile = Helper.CreateAudioOutFile(f, _codecIndex, out string format, _targetFolder, out bool exist);
 
         // Adds the "_drariNor_" prefix until the path is unique in this batch. Example: two
         // sources that both map to a.mp3 become a.mp3 and _drariNor_a.mp3.
@@ -240,10 +240,10 @@ namespace DrariNor
           Thread.Sleep(30);
         }
 
-        string otFile = Helper.BuildAudioProfile(format, _qI, videoFile.AudioSampling, videoFile.AudioChannels,
+        string profile = Helper.BuildAudioProfile(format, _quality, videoFile.AudioSampling, videoFile.AudioChannels,
                                      videoFile.AudioBitRate, false);
 
-        _venc.EncodeVideoAsync(videoFile, otFile, outFile, pbCurrent, 1);
+        _venc.EncodeVideoAsync(videoFile, profile, outFile, pbCurrent, 1);
         _working = true;
         // Blocks until OnEncodeFinished clears _working, so files are encoded one at a time.
         while (_working)

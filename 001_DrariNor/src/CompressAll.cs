@@ -607,11 +607,11 @@ namespace DrariNor
             _formatImage = format;
             pbConvertingImage.Maximum = _forConversion.Count;
             // Start reporting
-            var itom = _forConversion[0];
+            var first = _forConversion[0];
             _startedImage = DateTime.Now;
             lStarted.Text = _startedImage.ToLongTimeString();
             _keepSourceImage = keepSource;
-            LayoutCurrentImage(itom);
+            LayoutCurrentImage(first);
         }
 
         private void LayoutCurrentImage(ImageListViewItem item)
@@ -790,10 +790,10 @@ namespace DrariNor
                 var ts = DateTime.Now - _startedImage;
                 // Run X files in ts time
                 // Remains Y Files
-                var prgkOne = ts.TotalSeconds/(double) pbConvertingImage.Value;
+                var secondsPerFile = ts.TotalSeconds/(double) pbConvertingImage.Value;
                 // Average time per file times files left. For example, 4 files in 20 s is 5 s
                 // each, so with 10 files 6 remain and the finish is 30 s from now.
-                var remains = (_forConversion.Count - pbConvertingImage.Value)*prgkOne;
+                var remains = (_forConversion.Count - pbConvertingImage.Value)*secondsPerFile;
                 var remaining = TimeSpan.FromSeconds(remains);
                 lFinish.Text = DateTime.Now.AddSeconds(remaining.TotalSeconds).ToLongTimeString();
             }

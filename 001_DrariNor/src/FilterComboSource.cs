@@ -206,24 +206,24 @@ namespace DrariNor
           return _allFilters;
 
         case 1:
-          List<string> _3gpFilters = new List<string>();
-          _3gpFilters.Add("*.mp3");
-          return _3gpFilters;
+          List<string> _mp3Filters = new List<string>();
+          _mp3Filters.Add("*.mp3");
+          return _mp3Filters;
 
         case 2:
-          List<string> _mp4Filters = new List<string>();
-          _mp4Filters.Add("*.wma");
-          return _mp4Filters;
+          List<string> _wmaFilters = new List<string>();
+          _wmaFilters.Add("*.wma");
+          return _wmaFilters;
 
         case 3:
-          List<string> _movFilters = new List<string>();
-          _movFilters.Add("*.aac");
-          return _movFilters;
+          List<string> _aacFilters = new List<string>();
+          _aacFilters.Add("*.aac");
+          return _aacFilters;
 
         case 4:
-          List<string> _flvFilters = new List<string>();
-          _flvFilters.Add("*.amr");
-          return _flvFilters;
+          List<string> _amrFilters = new List<string>();
+          _amrFilters.Add("*.amr");
+          return _amrFilters;
 
         default:
           throw new DrariNorException("GetFilterStr: unknown filter value.");

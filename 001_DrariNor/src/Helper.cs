@@ -768,7 +768,7 @@ namespace DrariNor
             get { return Properties.Settings.Default.Reged; }
         }
 
-        #region Convert People
+        #region Profiles
         /// <summary>
         /// The target extension comes from the codec index, or from the source file when that index
         /// yields null; ext is always the source extension. Preview takes precedence over fiveMins,
@@ -931,37 +931,37 @@ namespace DrariNor
                 // mp3 gets 40k, 72k and 104k, and wma gets 56k, 88k and 120k. Other extensions get
                 // no rate options at levels 0 to 3.
                 int b = (int)Math.Round(origBitrate/4, 0);
-                const int d = 8;
-                const int c = 24;
+                const int mp3AacBase = 8;
+                const int wmaBase = 24;
                 if (quality == 0)
                 {
                     if (extension == "mp3" || extension == "aac")
                     {
-                        profile.Append(string.Format("-ar 8000 -ac 1 -ab {0}k ", d));
+                        profile.Append(string.Format("-ar 8000 -ac 1 -ab {0}k ", mp3AacBase));
                     }
                     else if (extension == "wma")
-                        profile.Append(string.Format("-ar 8000 -ac 1 -ab {0}k ", c));                        
+                        profile.Append(string.Format("-ar 8000 -ac 1 -ab {0}k ", wmaBase));                        
                 }
                 else if (quality == 1)
                 {
                     if (extension == "mp3" || extension == "aac")
-                        profile.Append(string.Format("-ar 16000 -ac 1 -ab {0}k ", d + b));                        
+                        profile.Append(string.Format("-ar 16000 -ac 1 -ab {0}k ", mp3AacBase + b));                        
                     else if (extension == "wma")
-                        profile.Append(string.Format("-ar 16000 -ac 1 -ab {0}k ", c + b));                        
+                        profile.Append(string.Format("-ar 16000 -ac 1 -ab {0}k ", wmaBase + b));                        
                 }
                 else if (quality == 2)
                 {
                     if (extension == "mp3" || extension == "aac")
-                        profile.Append(string.Format("-ar 22050 -ac 2 -ab {0}k ", d + 2 * b));
+                        profile.Append(string.Format("-ar 22050 -ac 2 -ab {0}k ", mp3AacBase + 2 * b));
                     else if (extension == "wma")
-                        profile.Append(string.Format("-ar 22050 -ac 2 -ab {0}k ", c + 2 * b));                        
+                        profile.Append(string.Format("-ar 22050 -ac 2 -ab {0}k ", wmaBase + 2 * b));                        
                 }
                 else if (quality == 3)
                 {
                     if (extension == "mp3" || extension == "aac")
-                        profile.Append(string.Format("-ar 24000 -ac 2 -ab {0}k ", d + 3 * b));                        
+                        profile.Append(string.Format("-ar 24000 -ac 2 -ab {0}k ", mp3AacBase + 3 * b));                        
                     else if (extension == "wma")
-                        profile.Append(string.Format("-ar 16000 -ac 2 -ab {0}k ", c + 3 * b));                        
+                        profile.Append(string.Format("-ar 16000 -ac 2 -ab {0}k ", wmaBase + 3 * b));                        
                 }
                 else
                 {
@@ -1393,7 +1393,7 @@ namespace DrariNor
         }
 
         #endregion
-        #region Last
+        #region Sizes
 
         /// <summary>
         /// Divides by 1024 while the value is strictly greater than 1024, then rounds to a whole

@@ -1103,9 +1103,9 @@ namespace DrariNor
 
         private void bnConvertV_Click(object sender, EventArgs e)
         {
-            // newLogic is true only when the sender is the bFive ("Test") button, which
+            // fiveMins is true only when the sender is the bFive ("Test") button, which
             // bFive_Click passes in. The regular Compress button always runs with it false.
-            var newLogic = (sender is ComponentFactory.Krypton.Toolkit.KryptonButton) && ((ComponentFactory.Krypton.Toolkit.KryptonButton)sender).Name == bFive.Name;
+            var fiveMins = (sender is ComponentFactory.Krypton.Toolkit.KryptonButton) && ((ComponentFactory.Krypton.Toolkit.KryptonButton)sender).Name == bFive.Name;
             // The DoEvents loop below keeps the buttons live while a batch runs; a second click
             // is turned away, as on images.
             if (_videoWorking) return;
@@ -1135,7 +1135,7 @@ namespace DrariNor
                 if (cVideoC.SelectedIndex == 0)
                     i = 0;
 
-                var vp = new VideoProgress(items, videoQ.Value, tOutVideo.Text, i, newLogic);
+                var vp = new VideoProgress(items, videoQ.Value, tOutVideo.Text, i, fiveMins);
                 _videoWorking = true;
                 vp.Show(this);
                 // This polls every 50 ms and pumps messages until VideoProgress sets AllDone.
@@ -1688,7 +1688,7 @@ namespace DrariNor
 
         /// <summary>
         /// bFive is passed as sender on purpose, since bnConvertV_Click compares the sender's Name
-        /// to turn on newLogic.
+        /// to turn on fiveMins.
         /// </summary>
         private void bFive_Click(object sender, EventArgs e)
         {

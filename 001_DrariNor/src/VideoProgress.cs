@@ -215,9 +215,9 @@ namespace DrariNor
                 {
                     // Yes skips this file; No stops the whole batch. A skipped file leaves the list, so
                     // each later item keeps the index of its own result.
-                    var m = Helper.YesNo("File not found", string.Format("File{0}{1}{0}does not exists, do you want to skip this file?", 
+                    var askResult = Helper.YesNo("File not found", string.Format("File{0}{1}{0}does not exists, do you want to skip this file?", 
                                                              Environment.NewLine, fileName));
-                    if(m==DialogResult.Yes) { _items.RemoveAt(i--); continue; }
+                    if(askResult==DialogResult.Yes) { _items.RemoveAt(i--); continue; }
                     return;
                 }
                 pbAll.BeginInvoke(new ReportOverall(ShowOverall), new object[] { i, fileName });
@@ -238,7 +238,7 @@ namespace DrariNor
 
                 pbCurrent.BeginInvoke(new ReportCurrent(ShowCurrent), new object[] { nFrames });
 
-                var vOutfile = Helper.CreateVideoOutFile(fileName, _vcodecIndex, _targetFolder,out var sufix, _fiveMins);
+                var vOutfile = Helper.CreateVideoOutFile(fileName, _vcodecIndex, _targetFolder,out var ask, _fiveMins);
                 // _result is keyed by output path, so two sources that map to the same output
                 // would make Add throw. The name gets "_drariNor_" prefixed until it is unique.
                 while (_result.ContainsKey(vOutfile))
@@ -259,10 +259,10 @@ namespace DrariNor
 
                 // Answering No skips encoding this file, but its result entry was already added
                 // above.
-                if (sufix)
+                if (ask)
                 {
-                    var dr = new YesNo(vOutfile).ShowDialog();
-                    if (dr == DialogResult.No) continue;
+                    var answer = new YesNo(vOutfile).ShowDialog();
+                    if (answer == DialogResult.No) continue;
                 }
                 var vf = new VideoFile(fileName);
 

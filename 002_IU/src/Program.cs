@@ -295,15 +295,15 @@ public static string GetMACAddress()
 {
     ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
     ManagementObjectCollection moc = mc.GetInstances();
-    string str = string.Empty;
+    string macAddress = string.Empty;
     foreach (ManagementObject mo in moc)
     {
-        if (str == string.Empty)
+        if (macAddress == string.Empty)
         {
             // The first adapter with IP enabled wins; if none is found, an empty address is sent.
             if ((bool)mo["IPEnabled"] == true)
             {
-                str = mo["MacAddress"].ToString();
+                macAddress = mo["MacAddress"].ToString();
                 mo.Dispose();
                 break;
             }
@@ -314,8 +314,8 @@ public static string GetMACAddress()
     mc.Dispose();
 
     // "AA:BB:CC:DD:EE:FF" becomes "AABBCCDDEEFF", twelve hex digits.
-    str = str.Replace(":", "");
-    return str;
+    macAddress = macAddress.Replace(":", "");
+    return macAddress;
 }
 
 } 
