@@ -790,7 +790,7 @@ namespace DrariNor
                 var ts = DateTime.Now - _startedImage;
                 // Run X files in ts time
                 // Remains Y Files
-                var secondsPerFile = ts.TotalSeconds/(double) pbConvertingImage.Value;
+                var secondsPerFile = ts.TotalSeconds/pbConvertingImage.Value;
                 // Average time per file times files left. For example, 4 files in 20 s is 5 s
                 // each, so with 10 files 6 remain and the finish is 30 s from now.
                 var remains = (_forConversion.Count - pbConvertingImage.Value)*secondsPerFile;

@@ -199,17 +199,17 @@ namespace DrariNor
 
         public static string VideoLog
         {
-            get { return System.IO.Path.Combine(DocumentsFolder, string.Format(@"video_log.txt")); }
+            get { return System.IO.Path.Combine(DocumentsFolder, "video_log.txt"); }
         }
 
         public static string VideoLogInternals
         {
-            get { return System.IO.Path.Combine(DocumentsFolder, string.Format(@"video_log_internals.txt")); }
+            get { return System.IO.Path.Combine(DocumentsFolder, "video_log_internals.txt"); }
         }
 
         public static string AudioLog
         {
-            get { return System.IO.Path.Combine(DocumentsFolder, string.Format(@"audio_log.txt")); }
+            get { return System.IO.Path.Combine(DocumentsFolder, "audio_log.txt"); }
         }
 
         /// <summary>
@@ -1151,43 +1151,37 @@ namespace DrariNor
             sb.Append(Environment.NewLine);
             foreach (string fileName in CloneList(srcImages))
             {
-                string file = fileName;
-                sb.Append(string.Format("{0}{1}", file, Environment.NewLine));
+                sb.Append(string.Format("{0}{1}", fileName, Environment.NewLine));
             }
             sb.Append("targetImages");
             sb.Append(Environment.NewLine);
             foreach (string fileName in CloneList(targetImages))
             {
-                string file = fileName;
-                sb.Append(string.Format("{0}{1}", file, Environment.NewLine));
+                sb.Append(string.Format("{0}{1}", fileName, Environment.NewLine));
             }
             sb.Append("srcAudio");
             sb.Append(Environment.NewLine);
             foreach (string fileName in CloneList(srcAudio))
             {
-                string file = fileName;
-                sb.Append(string.Format("{0}{1}", file, Environment.NewLine));
+                sb.Append(string.Format("{0}{1}", fileName, Environment.NewLine));
             }
             sb.Append("targetAudio");
             sb.Append(Environment.NewLine);
             foreach (string fileName in CloneList(targetAudio))
             {
-                string file = fileName;
-                sb.Append(string.Format("{0}{1}", file, Environment.NewLine));
+                sb.Append(string.Format("{0}{1}", fileName, Environment.NewLine));
             }
             sb.Append("srcVideo");
             sb.Append(Environment.NewLine);
             foreach (string fileName in CloneList(srcVideo))
             {
-                string file = fileName;
-                sb.Append(string.Format("{0}{1}", file, Environment.NewLine));
+                sb.Append(string.Format("{0}{1}", fileName, Environment.NewLine));
             }
             sb.Append("targetVideo");
             sb.Append(Environment.NewLine);
             foreach (string fileName in CloneList(targetVideo))
             {
-                string file = fileName;
-                sb.Append(string.Format("{0}{1}", file, Environment.NewLine));
+                sb.Append(string.Format("{0}{1}", fileName, Environment.NewLine));
             }
             // Any failure to create the folder or write the file is swallowed, so a session that
             // could not be saved is only noticed on the next load.

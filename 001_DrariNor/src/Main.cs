@@ -337,8 +337,7 @@ namespace DrariNor
         /// </summary>
         private void tray_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            var f = OwnedForms;
-                Show();
+            Show();
             WindowState = FormWindowState.Normal;
         }
 
@@ -557,8 +556,7 @@ namespace DrariNor
 
         private void bnAdd_Click(object sender, EventArgs e)
         {
-            var items = imageList.SelectedItems;
-            AddItems(items);
+            AddItems(imageList.SelectedItems);
         }
 
         /// <summary>
@@ -717,11 +715,9 @@ namespace DrariNor
         }
 
         /// <summary>
-        /// We'll this format the image with the desired specs and return the encoded images
+        /// Encodes the image in the chosen format and quality and returns the encoded picture.
         /// </summary>
-        /// <param name="fileName"></param>
-        /// <param name="format"></param>
-        /// <returns>At all fails the method will return null</returns>
+        /// <returns>Null when the source or the encoded file can't be read.</returns>
         private Image GetEncodedImage(string fileName, FREE_IMAGE_FORMAT format)
         {
             // The preview is built by really encoding to a temp file and reading that file back,
@@ -747,8 +743,7 @@ namespace DrariNor
             try
             {
                 var fib = FreeImage.LoadEx(tempFile);
-                var imageBit = FreeImage.GetBitmap(fib);
-                return imageBit;
+                return FreeImage.GetBitmap(fib);
             }
             catch
             {

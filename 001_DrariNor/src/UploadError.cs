@@ -119,12 +119,12 @@ namespace DrariNor
 
                 using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
                 {
-                    e.Result = (object)true;
+                    e.Result = true;
                 }
             }
             catch (Exception ex)
             {
-                e.Result = (object)false;
+                e.Result = false;
             }
         }
 

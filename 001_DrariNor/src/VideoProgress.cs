@@ -226,7 +226,7 @@ namespace DrariNor
                 {
                     // Counts whole minutes only. For example, 1h 30m 45s gives 90. If that is
                     // zero, the full TotalFrames is kept.
-                    var durationInMin = item.Duration.Hours*60 + item.Duration.Minutes + (int) (item.Duration.Seconds/60);
+                    var durationInMin = item.Duration.Hours*60 + item.Duration.Minutes + item.Duration.Seconds/60;
                     if (durationInMin != 0)
                     {
                         // Limits the bar to three minutes' worth of frames. For example, 5400
